@@ -10,8 +10,105 @@ namespace Fable.Transforms.Rust.AST
 {
     public static partial class Types
     {
+        [CompilationMapping(SourceConstructFlags.SumType)]
+        [RequireQualifiedAccess]
+        [Serializable]
+        [StructLayout(LayoutKind.Auto, CharSet = CharSet.Auto)]
+        [DebuggerDisplay("{__DebugDisplay(),nq}")]
         public abstract partial class LitIntType : IEquatable<LitIntType>, IStructuralEquatable, IComparable<LitIntType>, IComparable, IStructuralComparable
         {
+            [DebuggerBrowsable(DebuggerBrowsableState.Never)] internal static readonly LitIntType _unique_Unsuffixed = (LitIntType)(new LitIntType._Unsuffixed());
+            [DynamicDependency(DynamicallyAccessedMemberTypes.PublicFields | DynamicallyAccessedMemberTypes.NonPublicFields | DynamicallyAccessedMemberTypes.PublicNestedTypes | DynamicallyAccessedMemberTypes.NonPublicNestedTypes | DynamicallyAccessedMemberTypes.PublicProperties | DynamicallyAccessedMemberTypes.NonPublicProperties, typeof(LitIntType))]
+            internal LitIntType()
+            {
+            }
+
+            [CompilationMapping(SourceConstructFlags.UnionCase, 0)]
+            public static LitIntType NewSigned(IntTy item)
+            {
+                return new LitIntType.Signed(item);
+            }
+
+            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+            public bool IsSigned => this is LitIntType.Signed;
+
+            [CompilationMapping(SourceConstructFlags.UnionCase, 1)]
+            public static LitIntType NewUnsigned(UintTy item)
+            {
+                return new LitIntType.Unsigned(item);
+            }
+
+            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+            public bool IsUnsigned => this is LitIntType.Unsigned;
+
+            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+            public static LitIntType Unsuffixed
+            {
+                [CompilationMapping(SourceConstructFlags.UnionCase, 2)]
+                get
+                {
+                    return LitIntType._unique_Unsuffixed;
+                }
+            }
+
+            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+            public bool IsUnsuffixed => this is LitIntType._Unsuffixed;
+
+            /// <summary>
+            /// Signed is tag 0, Unsigned 1 and Unsuffixed 2, the numbering that GetHashCode, Equals
+            /// and the CompilationMapping case indices use.
+            /// </summary>
+            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+            public int Tag => (this is LitIntType._Unsuffixed) ? 2 : (this is LitIntType.Unsigned) ? 1 : 0;
+
+            internal object __DebugDisplay()
+            {
+                return ExtraTopLevelOperators.PrintFormatToString(new PrintfFormat<FSharpFunc<LitIntType, string>, Unit, string, string, string>("%+0.8A")).Invoke(this);
+            }
+
+            public override string ToString()
+            {
+                return ExtraTopLevelOperators.PrintFormatToString(new PrintfFormat<FSharpFunc<LitIntType, string>, Unit, string, string, LitIntType>("%+A")).Invoke(this);
+            }
+
+            public int CompareTo(LitIntType obj)
+            {
+                return this.CompareTo((object)obj, LanguagePrimitives.GenericComparer);
+            }
+
+            public int CompareTo(object obj)
+            {
+                // The explicit cast throws InvalidCastException for an argument that is not a
+                // LitIntType. A null argument sorts below a non-null value.
+                return this.CompareTo((LitIntType)obj);
+            }
+
+            /// <summary>
+            /// Different cases order by tag. Within Signed or Unsigned the payloads decide, and two
+            /// Unsuffixed values compare as 0.
+            /// </summary>
+            public int CompareTo(object obj, IComparer comp)
+            {
+                var yobj = (LitIntType)obj;
+                if ((object)yobj == null)
+                {
+                    return 1;
+                }
+                if (this.Tag != yobj.Tag)
+                {
+                    return this.Tag - yobj.Tag;
+                }
+                switch (this.Tag)
+                {
+                    case 0:
+                        return ((LitIntType.Signed)this).item.CompareTo((object)((LitIntType.Signed)yobj).item, comp);
+                    case 1:
+                        return ((LitIntType.Unsigned)this).item.CompareTo((object)((LitIntType.Unsigned)yobj).item, comp);
+                    default:
+                        return 0;
+                }
+            }
+
             public int GetHashCode(IEqualityComparer comp)
             {
                 if ((this) != null)
@@ -547,6 +644,26 @@ namespace Fable.Transforms.Rust.AST
             {
                 [DebuggerBrowsable(DebuggerBrowsableState.Never)]
                 internal LitFloatType.Suffixed _obj;
+                [DynamicDependency(DynamicallyAccessedMemberTypes.PublicFields | DynamicallyAccessedMemberTypes.NonPublicFields | DynamicallyAccessedMemberTypes.PublicProperties | DynamicallyAccessedMemberTypes.NonPublicProperties, typeof(LitFloatType))]
+                public hw(LitFloatType.Suffixed obj)
+                {
+                    _obj = obj;
+                }
+
+                [CompilationMapping(SourceConstructFlags.Field, 0, 0)]
+                public FloatTy Item => _obj.item;
+            }
+
+            [CompilerGenerated]
+            internal class hx
+            {
+                [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+                internal LitFloatType._Unsuffixed _obj;
+                [DynamicDependency(DynamicallyAccessedMemberTypes.PublicFields | DynamicallyAccessedMemberTypes.NonPublicFields | DynamicallyAccessedMemberTypes.PublicProperties | DynamicallyAccessedMemberTypes.NonPublicProperties, typeof(LitFloatType))]
+                public hx(LitFloatType._Unsuffixed obj)
+                {
+                    _obj = obj;
+                }
             }
         }
     }

@@ -113,6 +113,10 @@ namespace Fable.Transforms.Rust.AST
         /// The tag alone identifies the operator. Equality and ordering must keep to this field,
         /// since the struct holds no other data.
         /// </summary>
+        [DebuggerNonUserCode]
+        [DynamicDependency(DynamicallyAccessedMemberTypes.PublicFields | DynamicallyAccessedMemberTypes.NonPublicFields |
+            DynamicallyAccessedMemberTypes.NonPublicProperties | DynamicallyAccessedMemberTypes.PublicProperties, typeof(BinOpToken))]
+        internal BinOpToken(int _tag) { this._tag = _tag; }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         internal int _tag;
         /// <summary>
@@ -155,6 +159,28 @@ namespace Fable.Transforms.Rust.AST
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         [DebuggerNonUserCode]
         public bool IsCaret { [DebuggerNonUserCode] get { return Tag == 5; } }
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        [DebuggerNonUserCode]
+        public int Tag { [DebuggerNonUserCode] get { return _tag; } }
+        [SpecialName]
+        [DebuggerNonUserCode]
+        internal object __DebugDisplay() { return ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<BinOpToken, string>>(new PrintfFormat<FSharpFunc<BinOpToken, string>, Unit, string, string, BinOpToken>("%+0.8A")).Invoke(this); }
+        public override string ToString() { return ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<BinOpToken, string>>(new PrintfFormat<FSharpFunc<BinOpToken, string>, Unit, string, string, BinOpToken>("%+A")).Invoke(this); }
+        /// <summary>
+        /// Ordering follows declaration order, so Plus sorts first and Caret last.
+        /// </summary>
+        public int CompareTo(BinOpToken obj) { return (_tag == obj._tag) ? 0 : _tag - obj._tag; }
+        /// <summary>
+        /// obj must be a boxed BinOpToken. A null or any other type throws at the unboxing cast.
+        /// </summary>
+        public int CompareTo(object obj) { return CompareTo((BinOpToken)obj); }
+        public int CompareTo(object obj, IComparer comp) { BinOpToken other = (BinOpToken)obj; return (_tag == other._tag) ? 0 : _tag - other._tag; }
+        public int GetHashCode(IEqualityComparer comp) { return _tag; }
+        public override int GetHashCode() { return GetHashCode(LanguagePrimitives.GenericEqualityComparer); }
+        public bool Equals(BinOpToken obj, IEqualityComparer comp) { return _tag == obj._tag; }
+        public bool Equals(object obj, IEqualityComparer comp) { return (obj is BinOpToken) ? Equals((BinOpToken)obj, comp) : false; }
+        public bool Equals(BinOpToken obj) { return _tag == obj._tag; }
+        public override bool Equals(object obj) { return (obj is BinOpToken) ? Equals((BinOpToken)obj) : false; }
       }
     }
   }
