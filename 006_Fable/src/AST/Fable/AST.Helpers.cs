@@ -9,6 +9,7 @@ namespace Fable.AST.Fable
   /// Union of member kinds with tags 0–4; only tag 1 carries data.
   /// </summary>
   [Serializable]
+  [CompilationMapping(SourceConstructFlags.SumType)]
   public class ObjectMemberKind : IEquatable<ObjectMemberKind>, IStructuralEquatable, IComparable<ObjectMemberKind>, IComparable, IStructuralComparable
   {
     internal readonly int tag;
@@ -24,19 +25,20 @@ namespace Fable.AST.Fable
       this.tag = tag;
     }
 
-    public static ObjectMemberKind ObjectValue => uniqueObjectValue;
+    public static ObjectMemberKind ObjectValue { [CompilationMapping(SourceConstructFlags.UnionCase, 0)] get => uniqueObjectValue; }
     public bool IsObjectValue => Tag == 0;
 
+    [CompilationMapping(SourceConstructFlags.UnionCase, 1)]
     public static ObjectMemberKind NewObjectMethod(bool hasSpread) => new ObjectMethod(hasSpread);
     public bool IsObjectMethod => Tag == 1;
 
-    public static ObjectMemberKind ObjectGetter => uniqueObjectGetter;
+    public static ObjectMemberKind ObjectGetter { [CompilationMapping(SourceConstructFlags.UnionCase, 2)] get => uniqueObjectGetter; }
     public bool IsObjectGetter => Tag == 2;
 
-    public static ObjectMemberKind ObjectSetter => uniqueObjectSetter;
+    public static ObjectMemberKind ObjectSetter { [CompilationMapping(SourceConstructFlags.UnionCase, 3)] get => uniqueObjectSetter; }
     public bool IsObjectSetter => Tag == 3;
 
-    public static ObjectMemberKind ObjectIterator => uniqueObjectIterator;
+    public static ObjectMemberKind ObjectIterator { [CompilationMapping(SourceConstructFlags.UnionCase, 4)] get => uniqueObjectIterator; }
     public bool IsObjectIterator => Tag == 4;
 
     public int Tag => tag;
@@ -126,6 +128,7 @@ namespace Fable.AST.Fable
         spread = hasSpread;
       }
 
+      [CompilationMapping(SourceConstructFlags.Field, 1, 0)]
       public bool hasSpread => spread;
     }
   }
