@@ -13,11 +13,19 @@ namespace Fable.Cli
         [Serializable]
         internal sealed partial class ch : FSharpFunc<TextWriter, Unit>
         {
+            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+            public object value;
 
             [DebuggerNonUserCode]
             internal ch(object value)
             {
                 this.value = value;
+            }
+
+            public override Unit Invoke(TextWriter writer)
+            {
+                writer.WriteLine(this.value);
+                return null;
             }
         }
     }
