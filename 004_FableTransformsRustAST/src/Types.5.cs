@@ -174,7 +174,7 @@ namespace Fable.Transforms.Rust.AST
         /// obj must be a boxed BinOpToken. A null or any other type throws at the unboxing cast.
         /// </summary>
         public int CompareTo(object obj) { return CompareTo((BinOpToken)obj); }
-        public int CompareTo(object obj, IComparer comp) { BinOpToken other = (BinOpToken)obj; return (_tag == other._tag) ? 0 : _tag - other._tag; }
+        public int CompareTo(object obj, IComparer comp) { return CompareTo((BinOpToken)obj); }
         public int GetHashCode(IEqualityComparer comp) { return _tag; }
         public override int GetHashCode() { return GetHashCode(LanguagePrimitives.GenericEqualityComparer); }
         public bool Equals(BinOpToken obj, IEqualityComparer comp) { return _tag == obj._tag; }
