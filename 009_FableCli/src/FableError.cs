@@ -11,7 +11,7 @@ namespace Fable.Cli
     {
         internal string un;
 
-        public FableError(string data0)
+        public FableError(string data0) : base(data0)
         {
             un = data0;
         }

@@ -9,6 +9,7 @@ public class CliTests
     public void ErrorsCompareByTheirText()
     {
         var error = new FableError("file not found");
+        Assert.Equal("file not found", error.Message);
         Assert.Equal(error, new FableError("file not found"));
         Assert.Equal(error.GetHashCode(), new FableError("file not found").GetHashCode());
         Assert.NotEqual(error, new FableError("File not found"));
