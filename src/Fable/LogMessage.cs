@@ -118,9 +118,9 @@ namespace Fable
                     var obj2 = obj;
                     // Same tag mapping as Tag, repeated here so the kinds can be compared before
                     // any cast to a case type.
-                    var hash1 = this1 is Error ? 2 : this1 is Info ? 1 : 0;
-                    var hash2 = obj2 is Error ? 2 : obj2 is Info ? 1 : 0;
-                    if ((hash1 == hash2))
+                    var thisTag = this1 is Error ? 2 : this1 is Info ? 1 : 0;
+                    var otherTag = obj2 is Error ? 2 : obj2 is Info ? 1 : 0;
+                    if ((thisTag == otherTag))
                     {
                         var this2 = this;
                         // Text is compared ordinally whatever comparer is passed in, so ordering
@@ -151,7 +151,7 @@ namespace Fable
                     {
                         // Returns the tag difference, not just its sign. For example, Error vs
                         // Warning gives 2 and Warning vs Error gives -2.
-                        return hash1 - hash2;
+                        return thisTag - otherTag;
                     }
                 }
                 else
@@ -188,9 +188,9 @@ namespace Fable
                 {
                     var this1 = this;
                     var objTyped2 = objTyped;
-                    var hash1 = this1 is Error ? 2 : this1 is Info ? 1 : 0;
-                    var hash2 = objTyped2 is Error ? 2 : objTyped2 is Info ? 1 : 0;
-                    if ((hash1 == hash2))
+                    var thisTag = this1 is Error ? 2 : this1 is Info ? 1 : 0;
+                    var otherTag = objTyped2 is Error ? 2 : objTyped2 is Info ? 1 : 0;
+                    if ((thisTag == otherTag))
                     {
                         var this2 = this;
                         System.Collections.IComparer compArg = comp;
@@ -215,7 +215,7 @@ namespace Fable
                     }
                     else
                     {
-                        return hash1 - hash2;
+                        return thisTag - otherTag;
                     }
                 }
                 else
@@ -295,9 +295,9 @@ namespace Fable
                     var this1 = this;
                     var that2 = that;
                     System.Collections.IEqualityComparer comp0000 = comp;
-                    var hash1 = this1 is Error ? 2 : this1 is Info ? 1 : 0;
-                    var hash2 = that2 is Error ? 2 : that2 is Info ? 1 : 0;
-                    if ((hash1 == hash2))
+                    var thisTag = this1 is Error ? 2 : this1 is Info ? 1 : 0;
+                    var otherTag = that2 is Error ? 2 : that2 is Info ? 1 : 0;
+                    if ((thisTag == otherTag))
                     {
                         var this2 = this;
                         System.Collections.IEqualityComparer compArg = comp0000;
@@ -354,9 +354,9 @@ namespace Fable
                 {
                     var this1 = this;
                     var obj2 = obj;
-                    var hash1 = this1 is Error ? 2 : this1 is Info ? 1 : 0;
-                    var hash2 = obj2 is Error ? 2 : obj2 is Info ? 1 : 0;
-                    if ((hash1 == hash2))
+                    var thisTag = this1 is Error ? 2 : this1 is Info ? 1 : 0;
+                    var otherTag = obj2 is Error ? 2 : obj2 is Info ? 1 : 0;
+                    if ((thisTag == otherTag))
                     {
                         var this2 = this;
                         if (this2 is Warning)

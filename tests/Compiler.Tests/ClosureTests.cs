@@ -55,7 +55,7 @@ public class ClosureTests
     public void AgentClosureWritesItsValueAsALine()
     {
         var writer = new StringWriter();
-        Assert.Null(new Agent.ch("compiled").Invoke(writer));
+        Assert.Null(new Agent.WriteValueLine("compiled").Invoke(writer));
         Assert.Equal("compiled" + Environment.NewLine, writer.ToString());
     }
 }

@@ -11,13 +11,13 @@ namespace Fable.Cli
     public static partial class Agent
     {
         [Serializable]
-        internal sealed partial class ch : FSharpFunc<TextWriter, Unit>
+        internal sealed class WriteValueLine : FSharpFunc<TextWriter, Unit>
         {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public object value;
 
             [DebuggerNonUserCode]
-            internal ch(object value)
+            internal WriteValueLine(object value)
             {
                 this.value = value;
             }

@@ -9,11 +9,11 @@ namespace Fable.Cli
     [CompilationMapping(SourceConstructFlags.Exception)]
     public class FableError : Exception, IStructuralEquatable
     {
-        internal string un;
+        internal string data0;
 
         public FableError(string data0) : base(data0)
         {
-            un = data0;
+            this.data0 = data0;
         }
 
         public FableError()
@@ -28,7 +28,7 @@ namespace Fable.Cli
         [CompilationMapping(SourceConstructFlags.Field, 0)]
         public string Data0
         {
-            get { return un; }
+            get { return this.data0; }
         }
 
         public int GetHashCode(IEqualityComparer comp)

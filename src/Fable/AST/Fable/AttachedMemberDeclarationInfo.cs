@@ -80,18 +80,18 @@ namespace Fable.AST.Fable
 
             // The comparison is ordinal, so culture never affects it. A null string sorts before
             // any non-null string.
-            int num = string.CompareOrdinal(this.name, obj.name);
-            if (num != 0)
+            int result = string.CompareOrdinal(this.name, obj.name);
+            if (result != 0)
             {
-                return num;
+                return result;
             }
 
             // Only kind goes through the F# generic comparer. The two strings are always compared
             // ordinally.
-            num = this.kind.CompareTo((object)obj.kind, LanguagePrimitives.GenericComparer);
-            if (num != 0)
+            result = this.kind.CompareTo((object)obj.kind, LanguagePrimitives.GenericComparer);
+            if (result != 0)
             {
-                return num;
+                return result;
             }
 
             return string.CompareOrdinal(this.entityName, obj.entityName);
@@ -114,38 +114,38 @@ namespace Fable.AST.Fable
             {
                 // The cast comes before the null check. It throws for a foreign type, and a null
                 // obj passes through to the check below.
-                AttachedMemberDeclarationInfo objTeVal = (AttachedMemberDeclarationInfo)obj;
+                AttachedMemberDeclarationInfo other = (AttachedMemberDeclarationInfo)obj;
                 if (obj == null)
                 {
                     return 1;
                 }
                 else
                 {
-                    int num = string.CompareOrdinal(this.name, objTeVal.name);
-                    if (num < 0)
+                    int nameComparison = string.CompareOrdinal(this.name, other.name);
+                    if (nameComparison < 0)
                     {
-                        return num;
+                        return nameComparison;
                     }
-                    else if (num > 0)
+                    else if (nameComparison > 0)
                     {
-                        return num;
+                        return nameComparison;
                     }
                     else
                     {
                         // Only this field uses the supplied comparer. The strings ignore it and
                         // are compared ordinally, as in the typed CompareTo.
-                        int num2 = this.kind.CompareTo((object)objTeVal.kind, comp);
-                        if (num2 < 0)
+                        int kindComparison = this.kind.CompareTo((object)other.kind, comp);
+                        if (kindComparison < 0)
                         {
-                            return num2;
+                            return kindComparison;
                         }
-                        else if (num2 > 0)
+                        else if (kindComparison > 0)
                         {
-                            return num2;
+                            return kindComparison;
                         }
                         else
                         {
-                            return string.CompareOrdinal(this.entityName, objTeVal.entityName);
+                            return string.CompareOrdinal(this.entityName, other.entityName);
                         }
                     }
                 }
@@ -160,16 +160,16 @@ namespace Fable.AST.Fable
             }
             else
             {
-                int num = 0;
+                int hash = 0;
                 // Fields are mixed in reverse declaration order (entityName, kind, name). A null
                 // string adds 0, so null and a string whose hash is 0 mix the same way.
-                num = -1640531527 + (((object)this.entityName != null ? (this.entityName).GetHashCode() : 0) + ((num <<
-                    6) + (num >> 2)));
-                // Each step shifts the previous total: with num = h after the first step, this
+                hash = -1640531527 + (((object)this.entityName != null ? (this.entityName).GetHashCode() : 0) + ((hash <<
+                    6) + (hash >> 2)));
+                // Each step shifts the previous total: with hash = h after the first step, this
                 // adds (h << 6) + (h >> 2) before the kind hash.
-                num = -1640531527 + (this.kind.GetHashCode(comp) + ((num << 6) + (num >> 2)));
-                num = -1640531527 + (((object)this.name != null ? (this.name).GetHashCode() : 0) + ((num << 6) + (num >> 2)));
-                return num;
+                hash = -1640531527 + (this.kind.GetHashCode(comp) + ((hash << 6) + (hash >> 2)));
+                hash = -1640531527 + (((object)this.name != null ? (this.name).GetHashCode() : 0) + ((hash << 6) + (hash >> 2)));
+                return hash;
             }
         }
 
@@ -196,8 +196,8 @@ namespace Fable.AST.Fable
             }
             else
             {
-                AttachedMemberDeclarationInfo objTeVal = obj as AttachedMemberDeclarationInfo;
-                if (objTeVal == null)
+                AttachedMemberDeclarationInfo other = obj as AttachedMemberDeclarationInfo;
+                if (other == null)
                 {
                     return false;
                 }
@@ -205,9 +205,9 @@ namespace Fable.AST.Fable
                 {
                     // string.Equals is ordinal and treats two nulls as equal, which matches
                     // CompareOrdinal returning 0 for them. Equality and ordering therefore agree.
-                    return string.Equals(this.name, objTeVal.name)
-                           && (this.kind.Equals((object)objTeVal.kind, comp) &&
-                               string.Equals(this.entityName, objTeVal.entityName));
+                    return string.Equals(this.name, other.name)
+                           && (this.kind.Equals((object)other.kind, comp) &&
+                               string.Equals(this.entityName, other.entityName));
                 }
             }
         }

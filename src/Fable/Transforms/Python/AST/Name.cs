@@ -51,20 +51,20 @@ namespace Fable.Transforms.Python.AST {
     public int CompareTo(Name obj) {
       if (this != null) {
         if (obj != null) {
-          int num_ = LanguagePrimitives.GenericComparer.Compare(this.id, obj.id);
-          if (num_ < 0) {
-            return num_;
+          int idComparison = LanguagePrimitives.GenericComparer.Compare(this.id, obj.id);
+          if (idComparison < 0) {
+            return idComparison;
           }
-          else if (num_ > 0) {
-            return num_;
+          else if (idComparison > 0) {
+            return idComparison;
           }
           else {
-            int num = LanguagePrimitives.GenericComparer.Compare(this.context, obj.context);
-            if (num < 0) {
-              return num;
+            int contextComparison = LanguagePrimitives.GenericComparer.Compare(this.context, obj.context);
+            if (contextComparison < 0) {
+              return contextComparison;
             }
-            else if (num > 0) {
-              return num;
+            else if (contextComparison > 0) {
+              return contextComparison;
             }
             else {
               return LanguagePrimitives.GenericComparer.Compare(this.loc, obj.loc);
@@ -84,27 +84,27 @@ namespace Fable.Transforms.Python.AST {
       return this.CompareTo((Name)obj);
     }
     public int CompareTo(object obj, System.Collections.IComparer comp) {
-      Name obj_1 = (Name)obj;
+      Name other = (Name)obj;
       if (this != null) {
         if ((Name)obj != null) {
           // Same field order as CompareTo(Name), but every field comparison uses comp.
-          int num_ = this.id.CompareTo(obj_1.id, comp);
-          if (num_ < 0) {
-            return num_;
+          int idComparison = this.id.CompareTo(other.id, comp);
+          if (idComparison < 0) {
+            return idComparison;
           }
-          else if (num_ > 0) {
-            return num_;
+          else if (idComparison > 0) {
+            return idComparison;
           }
           else {
-            int num = this.context.CompareTo(obj_1.context, comp);
-            if (num < 0) {
-              return num;
+            int contextComparison = this.context.CompareTo(other.context, comp);
+            if (contextComparison < 0) {
+              return contextComparison;
             }
-            else if (num > 0) {
-              return num;
+            else if (contextComparison > 0) {
+              return contextComparison;
             }
             else {
-              return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<Fable.AST.SourceLocation>>(comp, this.loc, obj_1.loc);
+              return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<Fable.AST.SourceLocation>>(comp, this.loc, other.loc);
             }
           }
         }
@@ -118,13 +118,13 @@ namespace Fable.Transforms.Python.AST {
     }
     public int GetHashCode(System.Collections.IEqualityComparer comp) {
       if (this != null) {
-        int num = 0;
+        int hash = 0;
         // Fields are mixed in as Loc, Context, Id, and each step shifts the previous total, so
         // changing this order changes every hash value.
-        num = (-1640531527 + LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<Fable.AST.SourceLocation>>(comp, this.loc) + (num << 6) + (num >> 2));
-        num = (-1640531527 + this.context.GetHashCode(comp) + (num << 6) + (num >> 2));
-        num = (-1640531527 + this.id.GetHashCode(comp) + (num << 6) + (num >> 2));
-        return num;
+        hash = (-1640531527 + LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<Fable.AST.SourceLocation>>(comp, this.loc) + (hash << 6) + (hash >> 2));
+        hash = (-1640531527 + this.context.GetHashCode(comp) + (hash << 6) + (hash >> 2));
+        hash = (-1640531527 + this.id.GetHashCode(comp) + (hash << 6) + (hash >> 2));
+        return hash;
       }
       else {
         return 0;
@@ -159,9 +159,9 @@ namespace Fable.Transforms.Python.AST {
     }
     public bool Equals(object obj, System.Collections.IEqualityComparer comp) {
       // A null or a non-Name argument gives false instead of throwing.
-      Name obj_1 = obj as Name;
-      if (obj_1 != null) {
-        return this.Equals(obj_1, comp);
+      Name other = obj as Name;
+      if (other != null) {
+        return this.Equals(other, comp);
       }
       else {
         return false;
@@ -192,9 +192,9 @@ namespace Fable.Transforms.Python.AST {
       }
     }
     public sealed override bool Equals(object obj) {
-      Name obj_1 = obj as Name;
-      if (obj_1 != null) {
-        return this.Equals(obj_1);
+      Name other = obj as Name;
+      if (other != null) {
+        return this.Equals(other);
       }
       else {
         return false;

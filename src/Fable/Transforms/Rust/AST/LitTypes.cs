@@ -89,21 +89,21 @@ namespace Fable.Transforms.Rust.AST
             /// </summary>
             public int CompareTo(object obj, IComparer comp)
             {
-                var yobj = (LitIntType)obj;
-                if ((object)yobj == null)
+                var other = (LitIntType)obj;
+                if ((object)other == null)
                 {
                     return 1;
                 }
-                if (this.Tag != yobj.Tag)
+                if (this.Tag != other.Tag)
                 {
-                    return this.Tag - yobj.Tag;
+                    return this.Tag - other.Tag;
                 }
                 switch (this.Tag)
                 {
                     case 0:
-                        return ((LitIntType.Signed)this).item.CompareTo((object)((LitIntType.Signed)yobj).item, comp);
+                        return ((LitIntType.Signed)this).item.CompareTo((object)((LitIntType.Signed)other).item, comp);
                     case 1:
-                        return ((LitIntType.Unsigned)this).item.CompareTo((object)((LitIntType.Unsigned)yobj).item, comp);
+                        return ((LitIntType.Unsigned)this).item.CompareTo((object)((LitIntType.Unsigned)other).item, comp);
                     default:
                         return 0;
                 }
@@ -171,14 +171,14 @@ namespace Fable.Transforms.Rust.AST
 
             public bool Equals(object obj, IEqualityComparer comp)
             {
-                var tobj = obj as LitIntType;
-                if ((object)tobj == null)
+                var other = obj as LitIntType;
+                if ((object)other == null)
                 {
                     return false;
                 }
                 else
                 {
-                    return this.Equals(tobj, comp);
+                    return this.Equals(other, comp);
                 }
             }
 
@@ -200,11 +200,11 @@ namespace Fable.Transforms.Rust.AST
 
             public sealed override bool Equals(object obj)
             {
-                var tobj = obj as LitIntType;
-                if ((object)tobj == null)
+                var other = obj as LitIntType;
+                if ((object)other == null)
                     return false;
                 else
-                    return Equals(tobj);
+                    return Equals(other);
             }
 
             [Serializable]
@@ -395,9 +395,9 @@ namespace Fable.Transforms.Rust.AST
                 {
                     if ((object)obj != null)
                     {
-                        int catCheck = ((this is LitFloatType._Unsuffixed) ? 1 : 0);
-                        int catObj = ((obj is LitFloatType._Unsuffixed) ? 1 : 0);
-                        if (catCheck == catObj)
+                        int thisTag = ((this is LitFloatType._Unsuffixed) ? 1 : 0);
+                        int otherTag = ((obj is LitFloatType._Unsuffixed) ? 1 : 0);
+                        if (thisTag == otherTag)
                         {
                             if (this is LitFloatType.Suffixed)
                             {
@@ -414,8 +414,8 @@ namespace Fable.Transforms.Rust.AST
                         else
                         {
                             // Different cases order by tag, so Suffixed (0) sorts before
-                            // Unsuffixed (1). Here catCheck - catObj can only be -1 or 1.
-                            return catCheck - catObj;
+                            // Unsuffixed (1). Here the tag difference can only be -1 or 1.
+                            return thisTag - otherTag;
                         }
                     }
                     else
@@ -445,18 +445,18 @@ namespace Fable.Transforms.Rust.AST
             {
                 // This cast throws for a foreign type before any null check runs, unlike
                 // Equals(object), which returns false.
-                var yobj = ((LitFloatType)obj);
+                var other = ((LitFloatType)obj);
                 if ((this) != null)
                 {
                     if ((LitFloatType)obj != null)
                     {
-                        int catCheck = ((this is LitFloatType._Unsuffixed) ? 1 : 0);
-                        int catObj = ((yobj is LitFloatType._Unsuffixed) ? 1 : 0);
-                        if (catCheck == catObj)
+                        int thisTag = ((this is LitFloatType._Unsuffixed) ? 1 : 0);
+                        int otherTag = ((other is LitFloatType._Unsuffixed) ? 1 : 0);
+                        if (thisTag == otherTag)
                         {
                             if (this is LitFloatType.Suffixed)
                             {
-                                return ((LitFloatType.Suffixed)this).item.CompareTo((object)((LitFloatType.Suffixed)yobj).item, comp);
+                                return ((LitFloatType.Suffixed)this).item.CompareTo((object)((LitFloatType.Suffixed)other).item, comp);
                             }
                             else
                             {
@@ -465,7 +465,7 @@ namespace Fable.Transforms.Rust.AST
                         }
                         else
                         {
-                            return catCheck - catObj;
+                            return thisTag - otherTag;
                         }
                     }
                     else
@@ -520,9 +520,9 @@ namespace Fable.Transforms.Rust.AST
                 {
                     if ((object)obj != null)
                     {
-                        int catCheck = ((this is LitFloatType._Unsuffixed) ? 1 : 0);
-                        int catObj = ((obj is LitFloatType._Unsuffixed) ? 1 : 0);
-                        if (catCheck == catObj)
+                        int thisTag = ((this is LitFloatType._Unsuffixed) ? 1 : 0);
+                        int otherTag = ((obj is LitFloatType._Unsuffixed) ? 1 : 0);
+                        if (thisTag == otherTag)
                         {
                             if (this is LitFloatType.Suffixed)
                             {
@@ -553,15 +553,15 @@ namespace Fable.Transforms.Rust.AST
 
             public bool Equals(object obj, IEqualityComparer comp)
             {
-                var tobj = obj as LitFloatType;
-                if ((object)tobj == null)
+                var other = obj as LitFloatType;
+                if ((object)other == null)
                 {
                     // A null or a foreign object gives false and never throws.
                     return false;
                 }
                 else
                 {
-                    return this.Equals(tobj, comp);
+                    return this.Equals(other, comp);
                 }
             }
 
@@ -571,9 +571,9 @@ namespace Fable.Transforms.Rust.AST
                 {
                     if ((object)obj != null)
                     {
-                        int catCheck = ((this is LitFloatType._Unsuffixed) ? 1 : 0);
-                        int catObj = ((obj is LitFloatType._Unsuffixed) ? 1 : 0);
-                        if (catCheck == catObj)
+                        int thisTag = ((this is LitFloatType._Unsuffixed) ? 1 : 0);
+                        int otherTag = ((obj is LitFloatType._Unsuffixed) ? 1 : 0);
+                        if (thisTag == otherTag)
                         {
                             if (this is LitFloatType.Suffixed)
                             {
@@ -602,15 +602,15 @@ namespace Fable.Transforms.Rust.AST
 
             public sealed override bool Equals(object obj)
             {
-                var tobj = obj as LitFloatType;
-                if ((object)tobj == null)
+                var other = obj as LitFloatType;
+                if ((object)other == null)
                     return false;
                 else
-                    return Equals(tobj);
+                    return Equals(other);
             }
 
             [Serializable]
-            [DebuggerTypeProxy(typeof(LitFloatType.hw))]
+            [DebuggerTypeProxy(typeof(LitFloatType.SuffixedDebugTypeProxy))]
             [DebuggerDisplay("{__DebugDisplay(),nq}")]
             public class Suffixed : LitFloatType
             {
@@ -629,7 +629,7 @@ namespace Fable.Transforms.Rust.AST
             // Unsuffixed
 
             [Serializable]
-            [DebuggerTypeProxy(typeof(LitFloatType.hx))]
+            [DebuggerTypeProxy(typeof(LitFloatType.UnsuffixedDebugTypeProxy))]
             [DebuggerDisplay("{__DebugDisplay(),nq}")]
             internal class _Unsuffixed : LitFloatType
             {
@@ -640,12 +640,12 @@ namespace Fable.Transforms.Rust.AST
             }
 
             [CompilerGenerated]
-            internal partial class hw
+            internal class SuffixedDebugTypeProxy
             {
                 [DebuggerBrowsable(DebuggerBrowsableState.Never)]
                 internal LitFloatType.Suffixed _obj;
                 [DynamicDependency(DynamicallyAccessedMemberTypes.PublicFields | DynamicallyAccessedMemberTypes.NonPublicFields | DynamicallyAccessedMemberTypes.PublicProperties | DynamicallyAccessedMemberTypes.NonPublicProperties, typeof(LitFloatType))]
-                public hw(LitFloatType.Suffixed obj)
+                public SuffixedDebugTypeProxy(LitFloatType.Suffixed obj)
                 {
                     _obj = obj;
                 }
@@ -655,12 +655,12 @@ namespace Fable.Transforms.Rust.AST
             }
 
             [CompilerGenerated]
-            internal class hx
+            internal class UnsuffixedDebugTypeProxy
             {
                 [DebuggerBrowsable(DebuggerBrowsableState.Never)]
                 internal LitFloatType._Unsuffixed _obj;
                 [DynamicDependency(DynamicallyAccessedMemberTypes.PublicFields | DynamicallyAccessedMemberTypes.NonPublicFields | DynamicallyAccessedMemberTypes.PublicProperties | DynamicallyAccessedMemberTypes.NonPublicProperties, typeof(LitFloatType))]
-                public hx(LitFloatType._Unsuffixed obj)
+                public UnsuffixedDebugTypeProxy(LitFloatType._Unsuffixed obj)
                 {
                     _obj = obj;
                 }
