@@ -114,19 +114,15 @@ namespace Fable
             {
                 if (obj != null)
                 {
-                    var this1 = this;
-                    var obj2 = obj;
                     // Same tag mapping as Tag, repeated here so the kinds can be compared before
                     // any cast to a case type.
-                    var thisTag = this1 is Error ? 2 : this1 is Info ? 1 : 0;
-                    var otherTag = obj2 is Error ? 2 : obj2 is Info ? 1 : 0;
-                    if ((thisTag == otherTag))
+                    var thisTag = this is Error ? 2 : this is Info ? 1 : 0;
+                    var otherTag = obj is Error ? 2 : obj is Info ? 1 : 0;
+                    if (thisTag == otherTag)
                     {
-                        var this2 = this;
                         // Text is compared ordinally whatever comparer is passed in, so ordering
                         // stays consistent with Equals.
-                        System.Collections.IComparer comp = Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer;
-                        if (this2 is Warning)
+                        if (this is Warning)
                         {
                             var x = (Warning)this;
                             var y = (Warning)obj;
@@ -134,7 +130,7 @@ namespace Fable
                             // cannot fail. A null item sorts before any non-null text.
                             return string.CompareOrdinal(x.item, y.item);
                         }
-                        else if (this2 is Info)
+                        else if (this is Info)
                         {
                             var x = (Info)this;
                             var y = (Info)obj;
@@ -184,23 +180,19 @@ namespace Fable
             LogMessage objTyped = (LogMessage)obj;
             if (this != null)
             {
-                if ((LogMessage)obj != null)
+                if (objTyped != null)
                 {
-                    var this1 = this;
-                    var objTyped2 = objTyped;
-                    var thisTag = this1 is Error ? 2 : this1 is Info ? 1 : 0;
-                    var otherTag = objTyped2 is Error ? 2 : objTyped2 is Info ? 1 : 0;
-                    if ((thisTag == otherTag))
+                    var thisTag = this is Error ? 2 : this is Info ? 1 : 0;
+                    var otherTag = objTyped is Error ? 2 : objTyped is Info ? 1 : 0;
+                    if (thisTag == otherTag)
                     {
-                        var this2 = this;
-                        System.Collections.IComparer compArg = comp;
-                        if (this2 is Warning)
+                        if (this is Warning)
                         {
                             var x = (Warning)this;
                             var y = (Warning)objTyped;
                             return string.CompareOrdinal(x.item, y.item);
                         }
-                        else if (this2 is Info)
+                        else if (this is Info)
                         {
                             var x = (Info)this;
                             var y = (Info)objTyped;
@@ -225,7 +217,7 @@ namespace Fable
             }
             else
             {
-                return (LogMessage)obj != null ? -1 : 0;
+                return objTyped != null ? -1 : 0;
             }
         }
 
@@ -237,12 +229,10 @@ namespace Fable
         {
             if (this != null)
             {
-                var this1 = this;
-                System.Collections.IEqualityComparer comp2 = comp;
                 int hash;
-                if (this1 is Warning)
+                if (this is Warning)
                 {
-                    var x = (Warning)this1;
+                    var x = (Warning)this;
                     // Seed 0 makes the shift term 0, so the result is -1640531527 plus the text's
                     // hash.
                     hash = 0;
@@ -251,9 +241,9 @@ namespace Fable
                     hash = -1640531527 + (x.item?.GetHashCode() ?? 0) + ((hash << 6) + (hash >> 2));
                     return hash;
                 }
-                else if (this1 is Info)
+                else if (this is Info)
                 {
-                    var x = (Info)this1;
+                    var x = (Info)this;
                     // Seed 1 gives (1 << 6) + (1 >> 2) = 64 + 0 = 64 added to the sum.
                     hash = 1;
                     hash = -1640531527 + (x.item?.GetHashCode() ?? 0) + ((hash << 6) + (hash >> 2));
@@ -261,7 +251,7 @@ namespace Fable
                 }
                 else
                 {
-                    var x = (Error)this1;
+                    var x = (Error)this;
                     // Seed 2 gives (2 << 6) + (2 >> 2) = 128 + 0 = 128 added to the sum.
                     hash = 2;
                     hash = -1640531527 + (x.item?.GetHashCode() ?? 0) + ((hash << 6) + (hash >> 2));
@@ -292,22 +282,17 @@ namespace Fable
                 LogMessage that = obj as LogMessage;
                 if (that != null)
                 {
-                    var this1 = this;
-                    var that2 = that;
-                    System.Collections.IEqualityComparer comp0000 = comp;
-                    var thisTag = this1 is Error ? 2 : this1 is Info ? 1 : 0;
-                    var otherTag = that2 is Error ? 2 : that2 is Info ? 1 : 0;
-                    if ((thisTag == otherTag))
+                    var thisTag = this is Error ? 2 : this is Info ? 1 : 0;
+                    var otherTag = that is Error ? 2 : that is Info ? 1 : 0;
+                    if (thisTag == otherTag)
                     {
-                        var this2 = this;
-                        System.Collections.IEqualityComparer compArg = comp0000;
-                        if (this2 is Warning)
+                        if (this is Warning)
                         {
                             var x = (Warning)this;
                             var y = (Warning)that;
                             return string.Equals(x.item, y.item);
                         }
-                        else if (this2 is Info)
+                        else if (this is Info)
                         {
                             var x = (Info)this;
                             var y = (Info)that;
@@ -332,7 +317,7 @@ namespace Fable
             }
             else
             {
-                return obj != null ? false : true;
+                return obj == null;
             }
         }
 
@@ -352,20 +337,17 @@ namespace Fable
             {
                 if (obj != null)
                 {
-                    var this1 = this;
-                    var obj2 = obj;
-                    var thisTag = this1 is Error ? 2 : this1 is Info ? 1 : 0;
-                    var otherTag = obj2 is Error ? 2 : obj2 is Info ? 1 : 0;
-                    if ((thisTag == otherTag))
+                    var thisTag = this is Error ? 2 : this is Info ? 1 : 0;
+                    var otherTag = obj is Error ? 2 : obj is Info ? 1 : 0;
+                    if (thisTag == otherTag)
                     {
-                        var this2 = this;
-                        if (this2 is Warning)
+                        if (this is Warning)
                         {
                             var x = (Warning)this;
                             var y = (Warning)obj;
                             return string.Equals(x.item, y.item);
                         }
-                        else if (this2 is Info)
+                        else if (this is Info)
                         {
                             var x = (Info)this;
                             var y = (Info)obj;
@@ -390,7 +372,7 @@ namespace Fable
             }
             else
             {
-                return obj != null ? false : true;
+                return obj == null;
             }
         }
 

@@ -106,7 +106,7 @@ namespace Fable
             var other = (Severity)obj;
             if (this != null)
             {
-                if ((Severity)obj != null)
+                if (other != null)
                 {
                     int thisTag = _tag;
                     int otherTag = other._tag;
@@ -120,7 +120,7 @@ namespace Fable
             }
             else
             {
-                if ((Severity)obj != null)
+                if (other != null)
                 {
                     return -1;
                 }

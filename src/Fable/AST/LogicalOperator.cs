@@ -28,7 +28,7 @@ namespace Fable.AST {
     [DebuggerBrowsable(DebuggerBrowsableState.Never), DebuggerNonUserCode]
     public bool IsLogicalOr {
       [DebuggerNonUserCode]
-      get { return (this._tag) == (0); }
+      get { return this._tag == 0; }
     }
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     internal static readonly LogicalOperator _unique_LogicalOr = new LogicalOperator(0);
@@ -40,7 +40,7 @@ namespace Fable.AST {
     [DebuggerBrowsable(DebuggerBrowsableState.Never), DebuggerNonUserCode]
     public bool IsLogicalAnd {
       [DebuggerNonUserCode]
-      get { return (this._tag) == (1); }
+      get { return this._tag == 1; }
     }
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     internal static readonly LogicalOperator _unique_LogicalAnd = new LogicalOperator(1);
@@ -53,70 +53,56 @@ namespace Fable.AST {
     [SpecialName, DebuggerNonUserCode]
     internal object __DebugDisplay() {
       // F#'s %A structured printing makes the debugger show the case name.
-      return ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<LogicalOperator,string>>((PrintfFormat<FSharpFunc<LogicalOperator,string>,Unit,string,string>)(new PrintfFormat<FSharpFunc<LogicalOperator,string>,Unit,string,string,string>("%+0.8A"))).Invoke(this);
+      return ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<LogicalOperator,string>>(new PrintfFormat<FSharpFunc<LogicalOperator,string>,Unit,string,string,string>("%+0.8A")).Invoke(this);
     }
     
     public int CompareTo(LogicalOperator obj) {
-      LogicalOperator y = obj;
-      if (this as object == (null as object)) {
-        return (y as object == (null as object)) ? 0 : (- 1);
+      if (this == null) {
+        return (obj == null) ? 0 : -1;
       }
-      else if ((y as object) == (null as object)) {
+      else if (obj == null) {
         return 1;
       }
       else {
-        LogicalOperator x_ = this;
-        int compare;
-        int tag = x_.Tag;
-        int tag_ = y.Tag;
+        int tag = this.Tag;
+        int otherTag = obj.Tag;
         // Ordering follows the tag, so LogicalOr sorts before LogicalAnd, and a null sorts before
         // either.
-        compare = ((tag)==(tag_) ? 0 : ((tag)<(tag_) ? (- 1) : 1));
-        return compare;
+        return (tag == otherTag) ? 0 : ((tag < otherTag) ? -1 : 1);
       }
     }
     
     public int CompareTo(object obj) {
-      LogicalOperator x = this;
       // A non-null argument of another type makes the cast throw InvalidCastException rather than
       // compare.
-      return x.CompareTo((LogicalOperator)obj);
+      return this.CompareTo((LogicalOperator)obj);
     }
     
     public int CompareTo(object obj, IComparer comp) {
-      LogicalOperator x = this;
       // The comparer is not used, since a tag needs no nested comparison. Other types throw at the
       // cast, as in CompareTo(object).
-      LogicalOperator y = ((LogicalOperator)obj);
-      if (x as object == (null as object)) {
-        return (y as object == (null as object)) ? 0 : (- 1);
+      LogicalOperator other = (LogicalOperator)obj;
+      if (this == null) {
+        return (other == null) ? 0 : -1;
       }
-      else if ((y as object) == (null as object)) {
+      else if (other == null) {
         return 1;
       }
       else {
-        LogicalOperator x_ = x;
-        int compare;
-        int tag = x_.Tag;
-        int tag_ = y.Tag;
-        compare = ((tag)==(tag_) ? 0 : ((tag)<(tag_) ? (- 1) : 1));
-        return compare;
+        int tag = this.Tag;
+        int otherTag = other.Tag;
+        return (tag == otherTag) ? 0 : ((tag < otherTag) ? -1 : 1);
       }
     }
     
     public int GetHashCode(IEqualityComparer comp) {
-      LogicalOperator x = this;
-      if (x as object == (null as object)) {
+      if (this == null) {
         return 0;
       }
       else {
-        LogicalOperator x_ = x;
-        int hashCode;
-        int tag = x_.Tag;
         // The hash is the raw tag, 0 or 1, which matches equality because equal values share a
         // tag.
-        hashCode = tag;
-        return hashCode;
+        return this.Tag;
       }
     }
     
@@ -125,20 +111,14 @@ namespace Fable.AST {
     }
     
     public bool Equals(object obj, IEqualityComparer comp) {
-      LogicalOperator x = this;
-      if (x as object == (null as object)) {
-        return (obj != null) ? false : true;;
+      if (this == null) {
+        return obj == null;
       }
       else {
         // Unlike CompareTo, an argument of another type gives false instead of throwing.
-        LogicalOperator y = obj as LogicalOperator;
-        if (y != null) {
-          LogicalOperator x_ = x;
-          bool pattern_result;
-          int tag = x_.Tag;
-          int tag_ = y.Tag;
-          pattern_result = (tag)==(tag_);
-          return pattern_result;
+        LogicalOperator other = obj as LogicalOperator;
+        if (other != null) {
+          return this.Tag == other.Tag;
         }
         else {
           return false;
@@ -147,21 +127,14 @@ namespace Fable.AST {
     }
     
     public bool Equals(LogicalOperator obj) {
-      LogicalOperator x = this;
-      LogicalOperator y = obj;
-      if (x as object == (null as object)) {
-        return (y as object == (null as object)) ? true : false;
+      if (this == null) {
+        return obj == null;
       }
-      else if ((y as object) == (null as object)) {
+      else if (obj == null) {
         return false;
       }
       else {
-        LogicalOperator x_ = x;
-        bool pattern_result;
-        int tag = x_.Tag;
-        int tag_ = y.Tag;
-        pattern_result = (tag)==(tag_);
-        return pattern_result;
+        return this.Tag == obj.Tag;
       }
     }
     

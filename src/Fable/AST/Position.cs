@@ -46,7 +46,6 @@ namespace Fable.AST
             {
                 if (obj != null)
                 {
-                    System.Collections.IComparer comp = LanguagePrimitives.GenericComparer;
                     // Results are always -1, 0 or 1, and never a difference, so large values
                     // cannot overflow the comparison.
                     var compareResult = line < obj.line ? -1 : line > obj.line ? 1 : 0;
@@ -59,7 +58,6 @@ namespace Fable.AST
                         return compareResult;
                     }
 
-                    comp = LanguagePrimitives.GenericComparer;
                     return column < obj.column ? -1 : column > obj.column ? 1 : 0;
                 }
                 else
@@ -90,7 +88,7 @@ namespace Fable.AST
             var objTyped = (Position) obj;
             if (this != null)
             {
-                if ((Position) obj != null)
+                if (objTyped != null)
                 {
                     var compareResult = line < objTyped.line ? -1 : line > objTyped.line ? 1 : 0;
                     if (compareResult < 0)
@@ -111,7 +109,7 @@ namespace Fable.AST
             }
             else
             {
-                return (Position) obj != null ? -1 : 0;
+                return objTyped != null ? -1 : 0;
             }
         }
 
@@ -150,7 +148,6 @@ namespace Fable.AST
                 Position that = obj as Position;
                 if (that != null)
                 {
-                    System.Collections.IEqualityComparer comp0000 = comp;
                     if (line == that.line)
                     {
                         return column == that.column;
@@ -167,7 +164,7 @@ namespace Fable.AST
             }
             else
             {
-                return obj != null ? false : true;
+                return obj == null;
             }
         }
 
@@ -206,7 +203,7 @@ namespace Fable.AST
             }
             else
             {
-                return obj != null ? false : true;
+                return obj == null;
             }
         }
 

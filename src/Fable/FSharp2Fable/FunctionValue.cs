@@ -19,11 +19,11 @@ namespace Fable.FSharp2Fable
         /// references, so any instance with the same tag equals it.
         /// </summary>
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly FunctionValue _unique_NoFunctionValue = (new FunctionValue(0));
+        internal static readonly FunctionValue _unique_NoFunctionValue = new FunctionValue(0);
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly FunctionValue _unique_LambdaFunctionValue = (new FunctionValue(1));
+        internal static readonly FunctionValue _unique_LambdaFunctionValue = new FunctionValue(1);
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly FunctionValue _unique_DelegateFunctionValue = (new FunctionValue(2));
+        internal static readonly FunctionValue _unique_DelegateFunctionValue = new FunctionValue(2);
         /// <summary>
         /// The constructor is internal, so outside code can only obtain the three shared instances.
         /// Any tag other than 0, 1 or 2 leaves every Is property false.
@@ -96,13 +96,13 @@ namespace Fable.FSharp2Fable
         /// compares as 1.
         /// </summary>
         public int CompareTo(object obj)
-            => CompareTo((FunctionValue)(obj));
+            => CompareTo((FunctionValue)obj);
         /// <summary>
         /// The comparer is not used, so this orders exactly like CompareTo(FunctionValue).
         /// </summary>
         public int CompareTo(System.Object obj, System.Collections.IComparer comp)
         {
-            FunctionValue objTyped = ((FunctionValue)(obj));
+            FunctionValue objTyped = (FunctionValue)obj;
             if ((this == null) ? (objTyped == null) : false)
                 return 0;
             else

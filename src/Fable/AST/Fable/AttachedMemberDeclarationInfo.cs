@@ -88,7 +88,7 @@ namespace Fable.AST.Fable
 
             // Only kind goes through the F# generic comparer. The two strings are always compared
             // ordinally.
-            result = this.kind.CompareTo((object)obj.kind, LanguagePrimitives.GenericComparer);
+            result = this.kind.CompareTo(obj.kind, LanguagePrimitives.GenericComparer);
             if (result != 0)
             {
                 return result;
@@ -134,7 +134,7 @@ namespace Fable.AST.Fable
                     {
                         // Only this field uses the supplied comparer. The strings ignore it and
                         // are compared ordinally, as in the typed CompareTo.
-                        int kindComparison = this.kind.CompareTo((object)other.kind, comp);
+                        int kindComparison = this.kind.CompareTo(other.kind, comp);
                         if (kindComparison < 0)
                         {
                             return kindComparison;
@@ -163,12 +163,11 @@ namespace Fable.AST.Fable
                 int hash = 0;
                 // Fields are mixed in reverse declaration order (entityName, kind, name). A null
                 // string adds 0, so null and a string whose hash is 0 mix the same way.
-                hash = -1640531527 + (((object)this.entityName != null ? (this.entityName).GetHashCode() : 0) + ((hash <<
-                    6) + (hash >> 2)));
+                hash = -1640531527 + ((this.entityName != null ? this.entityName.GetHashCode() : 0) + ((hash << 6) + (hash >> 2)));
                 // Each step shifts the previous total: with hash = h after the first step, this
                 // adds (h << 6) + (h >> 2) before the kind hash.
                 hash = -1640531527 + (this.kind.GetHashCode(comp) + ((hash << 6) + (hash >> 2)));
-                hash = -1640531527 + (((object)this.name != null ? (this.name).GetHashCode() : 0) + ((hash << 6) + (hash >> 2)));
+                hash = -1640531527 + ((this.name != null ? this.name.GetHashCode() : 0) + ((hash << 6) + (hash >> 2)));
                 return hash;
             }
         }
@@ -206,7 +205,7 @@ namespace Fable.AST.Fable
                     // string.Equals is ordinal and treats two nulls as equal, which matches
                     // CompareOrdinal returning 0 for them. Equality and ordering therefore agree.
                     return string.Equals(this.name, other.name)
-                           && (this.kind.Equals((object)other.kind, comp) &&
+                           && (this.kind.Equals(other.kind, comp) &&
                                string.Equals(this.entityName, other.entityName));
                 }
             }

@@ -86,7 +86,7 @@ namespace Fable.Transforms.Python.AST {
     public int CompareTo(object obj, System.Collections.IComparer comp) {
       Name other = (Name)obj;
       if (this != null) {
-        if ((Name)obj != null) {
+        if (other != null) {
           // Same field order as CompareTo(Name), but every field comparison uses comp.
           int idComparison = this.id.CompareTo(other.id, comp);
           if (idComparison < 0) {
@@ -113,7 +113,7 @@ namespace Fable.Transforms.Python.AST {
         }
       }
       else {
-        return ((Name)obj == null) ? 0 : -1;
+        return (other == null) ? 0 : -1;
       }
     }
     public int GetHashCode(System.Collections.IEqualityComparer comp) {

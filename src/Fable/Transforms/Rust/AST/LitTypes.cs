@@ -17,7 +17,7 @@ namespace Fable.Transforms.Rust.AST
         [DebuggerDisplay("{__DebugDisplay(),nq}")]
         public abstract partial class LitIntType : IEquatable<LitIntType>, IStructuralEquatable, IComparable<LitIntType>, IComparable, IStructuralComparable
         {
-            [DebuggerBrowsable(DebuggerBrowsableState.Never)] internal static readonly LitIntType _unique_Unsuffixed = (LitIntType)(new LitIntType._Unsuffixed());
+            [DebuggerBrowsable(DebuggerBrowsableState.Never)] internal static readonly LitIntType _unique_Unsuffixed = new LitIntType._Unsuffixed();
             [DynamicDependency(DynamicallyAccessedMemberTypes.PublicFields | DynamicallyAccessedMemberTypes.NonPublicFields | DynamicallyAccessedMemberTypes.PublicNestedTypes | DynamicallyAccessedMemberTypes.NonPublicNestedTypes | DynamicallyAccessedMemberTypes.PublicProperties | DynamicallyAccessedMemberTypes.NonPublicProperties, typeof(LitIntType))]
             internal LitIntType()
             {
@@ -73,7 +73,7 @@ namespace Fable.Transforms.Rust.AST
 
             public int CompareTo(LitIntType obj)
             {
-                return this.CompareTo((object)obj, LanguagePrimitives.GenericComparer);
+                return this.CompareTo(obj, LanguagePrimitives.GenericComparer);
             }
 
             public int CompareTo(object obj)
@@ -90,7 +90,7 @@ namespace Fable.Transforms.Rust.AST
             public int CompareTo(object obj, IComparer comp)
             {
                 var other = (LitIntType)obj;
-                if ((object)other == null)
+                if (other == null)
                 {
                     return 1;
                 }
@@ -101,9 +101,9 @@ namespace Fable.Transforms.Rust.AST
                 switch (this.Tag)
                 {
                     case 0:
-                        return ((LitIntType.Signed)this).item.CompareTo((object)((LitIntType.Signed)other).item, comp);
+                        return ((LitIntType.Signed)this).item.CompareTo(((LitIntType.Signed)other).item, comp);
                     case 1:
-                        return ((LitIntType.Unsigned)this).item.CompareTo((object)((LitIntType.Unsigned)other).item, comp);
+                        return ((LitIntType.Unsigned)this).item.CompareTo(((LitIntType.Unsigned)other).item, comp);
                     default:
                         return 0;
                 }
@@ -111,9 +111,9 @@ namespace Fable.Transforms.Rust.AST
 
             public int GetHashCode(IEqualityComparer comp)
             {
-                if ((this) != null)
+                if (this != null)
                 {
-                    int i = (int)0;
+                    int i = 0;
                     switch (this.Tag)
                     {
                         case 0:
@@ -155,24 +155,24 @@ namespace Fable.Transforms.Rust.AST
 
             public bool Equals(LitIntType obj, IEqualityComparer comp)
             {
-                if ((this) != null)
+                if (this != null)
                 {
-                    if ((object)obj != null)
+                    if (obj != null)
                     {
                         // Tags are compared first, so the casts of obj to this value's case cannot
                         // fail. A tag other than 0 or 1 has no item, and two such values are
                         // always equal.
-                        return ((this.Tag == ((LitIntType)obj).Tag) && ((this.Tag == 0) ? ((LitIntType.Signed)this).Item.Equals(((LitIntType.Signed)obj).Item, comp) : ((this.Tag == 1) ? ((LitIntType.Unsigned)this).Item.Equals(((LitIntType.Unsigned)obj).Item, comp) : true)));
+                        return ((this.Tag == obj.Tag) && ((this.Tag == 0) ? ((LitIntType.Signed)this).Item.Equals(((LitIntType.Signed)obj).Item, comp) : ((this.Tag == 1) ? ((LitIntType.Unsigned)this).Item.Equals(((LitIntType.Unsigned)obj).Item, comp) : true)));
                     }
                     return false;
                 }
-                return (object)obj == null;
+                return obj == null;
             }
 
             public bool Equals(object obj, IEqualityComparer comp)
             {
                 var other = obj as LitIntType;
-                if ((object)other == null)
+                if (other == null)
                 {
                     return false;
                 }
@@ -184,9 +184,9 @@ namespace Fable.Transforms.Rust.AST
 
             public bool Equals(LitIntType obj)
             {
-                if ((this) != null)
+                if (this != null)
                 {
-                    if (!((object)obj != null))
+                    if (obj == null)
                     {
                         return false;
                     }
@@ -195,13 +195,13 @@ namespace Fable.Transforms.Rust.AST
                     return (this.Tag == obj.Tag) && ((this.Tag == 0) ? ((LitIntType.Signed)this).Item.Equals(((LitIntType.Signed)obj).Item) : ((this.Tag == 1) ? ((LitIntType.Unsigned)this).Item.Equals(((LitIntType.Unsigned)obj).Item) : true));
                 }
 
-                return (object)obj == null;
+                return obj == null;
             }
 
             public sealed override bool Equals(object obj)
             {
                 var other = obj as LitIntType;
-                if ((object)other == null)
+                if (other == null)
                     return false;
                 else
                     return Equals(other);
@@ -323,7 +323,7 @@ namespace Fable.Transforms.Rust.AST
             /// The unsuffixed case carries no data, so one shared instance serves every use and the
             /// Unsuffixed property never allocates.
             /// </summary>
-            [DebuggerBrowsable(DebuggerBrowsableState.Never)] internal static readonly LitFloatType _unique_Unsuffixed = (LitFloatType)(new LitFloatType._Unsuffixed());
+            [DebuggerBrowsable(DebuggerBrowsableState.Never)] internal static readonly LitFloatType _unique_Unsuffixed = new LitFloatType._Unsuffixed();
             [DynamicDependency(DynamicallyAccessedMemberTypes.PublicFields | DynamicallyAccessedMemberTypes.NonPublicFields | DynamicallyAccessedMemberTypes.PublicNestedTypes | DynamicallyAccessedMemberTypes.NonPublicNestedTypes | DynamicallyAccessedMemberTypes.PublicProperties | DynamicallyAccessedMemberTypes.NonPublicProperties, typeof(LitFloatType))]
             internal LitFloatType()
             {
@@ -358,19 +358,10 @@ namespace Fable.Transforms.Rust.AST
             {
                 get
                 {
-                    int selectorResult;
                     // Suffixed is tag 0 and Unsuffixed is tag 1. CompareTo and the
                     // CompilationMapping case indices use the same numbering, so they must change
                     // together.
-                    if (this is LitFloatType._Unsuffixed)
-                    {
-                        selectorResult = 1;
-                    }
-                    else
-                    {
-                        selectorResult = 0;
-                    }
-                    return selectorResult;
+                    return (this is LitFloatType._Unsuffixed) ? 1 : 0;
                 }
             }
 
@@ -391,9 +382,9 @@ namespace Fable.Transforms.Rust.AST
 
             public int CompareTo(LitFloatType obj)
             {
-                if ((this) != null)
+                if (this != null)
                 {
-                    if ((object)obj != null)
+                    if (obj != null)
                     {
                         int thisTag = ((this is LitFloatType._Unsuffixed) ? 1 : 0);
                         int otherTag = ((obj is LitFloatType._Unsuffixed) ? 1 : 0);
@@ -404,7 +395,7 @@ namespace Fable.Transforms.Rust.AST
                                 // Both sides are Suffixed here, so they order by their FloatTy
                                 // through the generic F# comparer. The IComparer overload below
                                 // uses the comparer it is given instead.
-                                return ((LitFloatType.Suffixed)this).item.CompareTo((object)((LitFloatType.Suffixed)obj).item, LanguagePrimitives.GenericComparer);
+                                return ((LitFloatType.Suffixed)this).item.CompareTo(((LitFloatType.Suffixed)obj).item, LanguagePrimitives.GenericComparer);
                             }
                             else
                             {
@@ -424,7 +415,7 @@ namespace Fable.Transforms.Rust.AST
                         return 1;
                     }
                 }
-                else if ((object)obj != null)
+                else if (obj != null)
                 {
                     return -1;
                 }
@@ -438,17 +429,17 @@ namespace Fable.Transforms.Rust.AST
             {
                 // The explicit cast throws InvalidCastException for an argument that is not a
                 // LitFloatType. A null argument sorts below a non-null value.
-                return this.CompareTo((Types.LitFloatType)obj);
+                return this.CompareTo((LitFloatType)obj);
             }
 
             public int CompareTo(object obj, IComparer comp)
             {
                 // This cast throws for a foreign type before any null check runs, unlike
                 // Equals(object), which returns false.
-                var other = ((LitFloatType)obj);
-                if ((this) != null)
+                var other = (LitFloatType)obj;
+                if (this != null)
                 {
-                    if ((LitFloatType)obj != null)
+                    if (other != null)
                     {
                         int thisTag = ((this is LitFloatType._Unsuffixed) ? 1 : 0);
                         int otherTag = ((other is LitFloatType._Unsuffixed) ? 1 : 0);
@@ -456,7 +447,7 @@ namespace Fable.Transforms.Rust.AST
                         {
                             if (this is LitFloatType.Suffixed)
                             {
-                                return ((LitFloatType.Suffixed)this).item.CompareTo((object)((LitFloatType.Suffixed)other).item, comp);
+                                return ((LitFloatType.Suffixed)this).item.CompareTo(((LitFloatType.Suffixed)other).item, comp);
                             }
                             else
                             {
@@ -473,7 +464,7 @@ namespace Fable.Transforms.Rust.AST
                         return 1;
                     }
                 }
-                else if ((LitFloatType)obj != null)
+                else if (other != null)
                 {
                     return -1;
                 }
@@ -485,7 +476,7 @@ namespace Fable.Transforms.Rust.AST
 
             public int GetHashCode(IEqualityComparer comp)
             {
-                if ((this) != null)
+                if (this != null)
                 {
                     int i = 0;
                     if (this is LitFloatType.Suffixed)
@@ -516,9 +507,9 @@ namespace Fable.Transforms.Rust.AST
 
             public bool Equals(LitFloatType obj, IEqualityComparer comp)
             {
-                if ((this) != null)
+                if (this != null)
                 {
-                    if ((object)obj != null)
+                    if (obj != null)
                     {
                         int thisTag = ((this is LitFloatType._Unsuffixed) ? 1 : 0);
                         int otherTag = ((obj is LitFloatType._Unsuffixed) ? 1 : 0);
@@ -547,14 +538,14 @@ namespace Fable.Transforms.Rust.AST
                 }
                 else
                 {
-                    return (object)obj == null;
+                    return obj == null;
                 }
             }
 
             public bool Equals(object obj, IEqualityComparer comp)
             {
                 var other = obj as LitFloatType;
-                if ((object)other == null)
+                if (other == null)
                 {
                     // A null or a foreign object gives false and never throws.
                     return false;
@@ -567,9 +558,9 @@ namespace Fable.Transforms.Rust.AST
 
             public bool Equals(LitFloatType obj)
             {
-                if ((this) != null)
+                if (this != null)
                 {
-                    if ((object)obj != null)
+                    if (obj != null)
                     {
                         int thisTag = ((this is LitFloatType._Unsuffixed) ? 1 : 0);
                         int otherTag = ((obj is LitFloatType._Unsuffixed) ? 1 : 0);
@@ -596,14 +587,14 @@ namespace Fable.Transforms.Rust.AST
                 }
                 else
                 {
-                    return (object)obj == null;
+                    return obj == null;
                 }
             }
 
             public sealed override bool Equals(object obj)
             {
                 var other = obj as LitFloatType;
-                if ((object)other == null)
+                if (other == null)
                     return false;
                 else
                     return Equals(other);
