@@ -1,63 +1,65 @@
+using System;
+using System.Diagnostics;
+using Microsoft.FSharp.Core;
+
 namespace CurriedWrappers
 {
     internal static class CurryAdapters
     {
-        [global::System.Serializable()]
-        internal sealed class UnaryFunc : global::Microsoft.FSharp.Core.FSharpFunc<int, string>
+        [Serializable]
+        internal sealed class UnaryFunc : FSharpFunc<int, string>
         {
-            [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
-            public global::Microsoft.FSharp.Core.FSharpFunc<int, string> Target;
+            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+            public FSharpFunc<int, string> Target;
 
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            internal UnaryFunc(global::Microsoft.FSharp.Core.FSharpFunc<int, string> target) : base() => this.Target = target;
+            [DebuggerNonUserCode]
+            internal UnaryFunc(FSharpFunc<int, string> target) => this.Target = target;
 
             public override string Invoke(int value) => this.Target.Invoke(value);
         }
 
-
-        [global::System.Serializable()]
-        internal sealed class BinaryFunc : global::Microsoft.FSharp.Core.FSharpFunc<int, global::Microsoft.FSharp.Core.FSharpFunc<int, string>>
+        [Serializable]
+        internal sealed class BinaryFunc : FSharpFunc<int, FSharpFunc<int, string>>
         {
-            [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
-            public global::Microsoft.FSharp.Core.FSharpFunc<int, global::Microsoft.FSharp.Core.FSharpFunc<int, string>> Target;
+            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+            public FSharpFunc<int, FSharpFunc<int, string>> Target;
 
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            internal BinaryFunc(global::Microsoft.FSharp.Core.FSharpFunc<int, global::Microsoft.FSharp.Core.FSharpFunc<int, string>> target) : base() => this.Target = target;
+            [DebuggerNonUserCode]
+            internal BinaryFunc(FSharpFunc<int, FSharpFunc<int, string>> target) => this.Target = target;
 
-            public override global::Microsoft.FSharp.Core.FSharpFunc<int, string> Invoke(int value)
+            public override FSharpFunc<int, string> Invoke(int value)
             {
                 var inner = this.Target.Invoke(value);
                 return new CurryAdapters.UnaryFunc(inner);
             }
         }
 
-
-        [global::System.Serializable()]
-        internal sealed class TernaryFunc : global::Microsoft.FSharp.Core.FSharpFunc<int, global::Microsoft.FSharp.Core.FSharpFunc<int, global::Microsoft.FSharp.Core.FSharpFunc<int, string>>>
+        [Serializable]
+        internal sealed class TernaryFunc : FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, string>>>
         {
-            [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
-            public global::Microsoft.FSharp.Core.FSharpFunc<int, global::Microsoft.FSharp.Core.FSharpFunc<int, global::Microsoft.FSharp.Core.FSharpFunc<int, string>>> Target;
+            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+            public FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, string>>> Target;
 
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            internal TernaryFunc(global::Microsoft.FSharp.Core.FSharpFunc<int, global::Microsoft.FSharp.Core.FSharpFunc<int, global::Microsoft.FSharp.Core.FSharpFunc<int, string>>> target) : base() => this.Target = target;
+            [DebuggerNonUserCode]
+            internal TernaryFunc(FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, string>>> target) => this.Target = target;
 
-            public override global::Microsoft.FSharp.Core.FSharpFunc<int, global::Microsoft.FSharp.Core.FSharpFunc<int, string>> Invoke(int value)
+            public override FSharpFunc<int, FSharpFunc<int, string>> Invoke(int value)
             {
                 var inner = this.Target.Invoke(value);
                 return new CurryAdapters.BinaryFunc(inner);
             }
         }
 
-        [global::System.Serializable()]
-        internal sealed class QuaternaryFunc : global::Microsoft.FSharp.Core.FSharpFunc<int, global::Microsoft.FSharp.Core.FSharpFunc<int, global::Microsoft.FSharp.Core.FSharpFunc<int, global::Microsoft.FSharp.Core.FSharpFunc<int, string>>>>
+        [Serializable]
+        internal sealed class QuaternaryFunc : FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, string>>>>
         {
-            [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
-            public global::Microsoft.FSharp.Core.FSharpFunc<int, global::Microsoft.FSharp.Core.FSharpFunc<int, global::Microsoft.FSharp.Core.FSharpFunc<int, global::Microsoft.FSharp.Core.FSharpFunc<int, string>>>> Target;
+            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+            public FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, string>>>> Target;
 
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            internal QuaternaryFunc(global::Microsoft.FSharp.Core.FSharpFunc<int, global::Microsoft.FSharp.Core.FSharpFunc<int, global::Microsoft.FSharp.Core.FSharpFunc<int, global::Microsoft.FSharp.Core.FSharpFunc<int, string>>>> target) : base() => this.Target = target;
+            [DebuggerNonUserCode]
+            internal QuaternaryFunc(FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, string>>>> target) => this.Target = target;
 
-            public override global::Microsoft.FSharp.Core.FSharpFunc<int, global::Microsoft.FSharp.Core.FSharpFunc<int, global::Microsoft.FSharp.Core.FSharpFunc<int, string>>> Invoke(int value)
+            public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, string>>> Invoke(int value)
             {
                 var inner = this.Target.Invoke(value);
                 return new CurryAdapters.TernaryFunc(inner);
