@@ -11,7 +11,7 @@ namespace Fable.Transforms.PY
 {
     public static partial class Replacements
     {
-        internal sealed partial class cxq : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<Fable.Transforms.FSharp2Fable.IFableCompiler, Fable.Transforms.FSharp2Fable.Context, Microsoft.FSharp.Core.FSharpOption<Fable.AST.SourceLocation>, Fable.AST.Fable.Type, Fable.AST.Fable.ReplaceCallInfo, Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpOption<Fable.AST.Fable.Expr>, Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Collections.FSharpList<Fable.AST.Fable.Expr>, Microsoft.FSharp.Core.FSharpOption<Fable.AST.Fable.Expr>>>>
+        internal sealed partial class EnumerablesFactory : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<Fable.Transforms.FSharp2Fable.IFableCompiler, Fable.Transforms.FSharp2Fable.Context, Microsoft.FSharp.Core.FSharpOption<Fable.AST.SourceLocation>, Fable.AST.Fable.Type, Fable.AST.Fable.ReplaceCallInfo, Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpOption<Fable.AST.Fable.Expr>, Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Collections.FSharpList<Fable.AST.Fable.Expr>, Microsoft.FSharp.Core.FSharpOption<Fable.AST.Fable.Expr>>>>
         {
             /// <summary>
             /// Overriding the five-argument Invoke lets FSharp.Core apply this stage to all five
@@ -23,14 +23,14 @@ namespace Fable.Transforms.PY
                 // Each call builds a fresh inner closure holding these five values. The shared
                 // outer instance therefore stays stateless, and one rewrite's compiler, context
                 // and call info never carry over into another.
-                return new cxr(this, com, ctx, r, t, i);
+                return new EnumerablesCall(this, com, ctx, r, t, i);
             }
 
             /// <summary>
             /// This is the shared instance used when the rule is bound. It holds no per-call state,
             /// so one copy serves every call.
             /// </summary>
-            internal static readonly cxq hlz = new cxq();
+            internal static readonly EnumerablesFactory Instance = new EnumerablesFactory();
         }
 
         /// <summary>
@@ -39,14 +39,14 @@ namespace Fable.Transforms.PY
         /// also serializes the captured compiler, context, location, type and call info.
         /// </summary>
         [Serializable]
-        internal sealed class cxr : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<Microsoft.FSharp.Core.FSharpOption<Fable.AST.Fable.Expr>, Microsoft.FSharp.Collections.FSharpList<Fable.AST.Fable.Expr>, Microsoft.FSharp.Core.FSharpOption<Fable.AST.Fable.Expr>>
+        internal sealed class EnumerablesCall : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<Microsoft.FSharp.Core.FSharpOption<Fable.AST.Fable.Expr>, Microsoft.FSharp.Collections.FSharpList<Fable.AST.Fable.Expr>, Microsoft.FSharp.Core.FSharpOption<Fable.AST.Fable.Expr>>
         {
             /// <summary>
             /// This field is hidden from debugger views. The call below reads only the five
             /// captured values, never this link back to the outer stage.
             /// </summary>
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-            public cxq parent;
+            public EnumerablesFactory parent;
             /// <summary>
             /// The constructor sets these five fields once. They carry the outer stage's arguments,
             /// in the same order, to the replacement call.
@@ -62,7 +62,7 @@ namespace Fable.Transforms.PY
             /// context is held and passed on as given.
             /// </summary>
             [DebuggerNonUserCode]
-            internal cxr(cxq parent, Fable.Transforms.FSharp2Fable.IFableCompiler com, Fable.Transforms.FSharp2Fable.Context ctx, Microsoft.FSharp.Core.FSharpOption<Fable.AST.SourceLocation> r, Fable.AST.Fable.Type t, Fable.AST.Fable.ReplaceCallInfo i)
+            internal EnumerablesCall(EnumerablesFactory parent, Fable.Transforms.FSharp2Fable.IFableCompiler com, Fable.Transforms.FSharp2Fable.Context ctx, Microsoft.FSharp.Core.FSharpOption<Fable.AST.SourceLocation> r, Fable.AST.Fable.Type t, Fable.AST.Fable.ReplaceCallInfo i)
             {
                 this.parent = parent;
                 this.com = com;
@@ -96,42 +96,43 @@ namespace Fable.Transforms.PY
         }
 
         /// <summary>
-        /// This pair has the same two-stage shape as cxq and cxr, and its inner stage also ends in
-        /// enumerables.
+        /// This pair has the same two-stage shape as EnumerablesFactory and EnumerablesCall, and its
+        /// inner stage also ends in enumerables.
         /// </summary>
         [Serializable]
-        internal sealed class cxs : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<Fable.Transforms.FSharp2Fable.IFableCompiler, Fable.Transforms.FSharp2Fable.Context, Microsoft.FSharp.Core.FSharpOption<Fable.AST.SourceLocation>, Fable.AST.Fable.Type, Fable.AST.Fable.ReplaceCallInfo, Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpOption<Fable.AST.Fable.Expr>, Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Collections.FSharpList<Fable.AST.Fable.Expr>, Microsoft.FSharp.Core.FSharpOption<Fable.AST.Fable.Expr>>>>
+        internal sealed class EnumerablesFactory2 : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<Fable.Transforms.FSharp2Fable.IFableCompiler, Fable.Transforms.FSharp2Fable.Context, Microsoft.FSharp.Core.FSharpOption<Fable.AST.SourceLocation>, Fable.AST.Fable.Type, Fable.AST.Fable.ReplaceCallInfo, Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpOption<Fable.AST.Fable.Expr>, Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Collections.FSharpList<Fable.AST.Fable.Expr>, Microsoft.FSharp.Core.FSharpOption<Fable.AST.Fable.Expr>>>>
         {
             /// <summary>
             /// The constructor is empty because the class keeps no fields of its own, which is why
             /// one static instance is enough.
             /// </summary>
             [DebuggerNonUserCode]
-            internal cxs()
+            internal EnumerablesFactory2()
             {
             }
 
             [DebuggerNonUserCode]
             public override Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpOption<Fable.AST.Fable.Expr>, Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Collections.FSharpList<Fable.AST.Fable.Expr>, Microsoft.FSharp.Core.FSharpOption<Fable.AST.Fable.Expr>>> Invoke(Fable.Transforms.FSharp2Fable.IFableCompiler com, Fable.Transforms.FSharp2Fable.Context ctx, Microsoft.FSharp.Core.FSharpOption<Fable.AST.SourceLocation> r, Fable.AST.Fable.Type t, Fable.AST.Fable.ReplaceCallInfo i)
             {
-                return new cxt(this, com, ctx, r, t, i);
+                return new EnumerablesCall2(this, com, ctx, r, t, i);
             }
 
             /// <summary>
-            /// This is the shared outer instance for this pair, used the same way as hlz.
+            /// This is the shared outer instance for this pair, used the same way as
+            /// EnumerablesFactory.Instance.
             /// </summary>
-            internal static readonly cxs hmb = new cxs();
+            internal static readonly EnumerablesFactory2 Instance = new EnumerablesFactory2();
         }
 
         /// <summary>
-        /// This is the inner stage for cxs. Apart from its parent type it matches cxr field for
-        /// field.
+        /// This is the inner stage for EnumerablesFactory2. Apart from its parent type it matches
+        /// EnumerablesCall field for field.
         /// </summary>
         [Serializable]
-        internal sealed class cxt : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<Microsoft.FSharp.Core.FSharpOption<Fable.AST.Fable.Expr>, Microsoft.FSharp.Collections.FSharpList<Fable.AST.Fable.Expr>, Microsoft.FSharp.Core.FSharpOption<Fable.AST.Fable.Expr>>
+        internal sealed class EnumerablesCall2 : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<Microsoft.FSharp.Core.FSharpOption<Fable.AST.Fable.Expr>, Microsoft.FSharp.Collections.FSharpList<Fable.AST.Fable.Expr>, Microsoft.FSharp.Core.FSharpOption<Fable.AST.Fable.Expr>>
         {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-            public cxs parent;
+            public EnumerablesFactory2 parent;
             public Fable.Transforms.FSharp2Fable.IFableCompiler com;
             public Fable.Transforms.FSharp2Fable.Context ctx;
             public Microsoft.FSharp.Core.FSharpOption<Fable.AST.SourceLocation> r;
@@ -139,7 +140,7 @@ namespace Fable.Transforms.PY
             public Fable.AST.Fable.ReplaceCallInfo i;
 
             [DebuggerNonUserCode]
-            internal cxt(cxs parent, Fable.Transforms.FSharp2Fable.IFableCompiler com, Fable.Transforms.FSharp2Fable.Context ctx, Microsoft.FSharp.Core.FSharpOption<Fable.AST.SourceLocation> r, Fable.AST.Fable.Type t, Fable.AST.Fable.ReplaceCallInfo i)
+            internal EnumerablesCall2(EnumerablesFactory2 parent, Fable.Transforms.FSharp2Fable.IFableCompiler com, Fable.Transforms.FSharp2Fable.Context ctx, Microsoft.FSharp.Core.FSharpOption<Fable.AST.SourceLocation> r, Fable.AST.Fable.Type t, Fable.AST.Fable.ReplaceCallInfo i)
             {
                 this.parent = parent;
                 this.com = com;
@@ -156,8 +157,8 @@ namespace Fable.Transforms.PY
                 Microsoft.FSharp.Core.FSharpOption<Fable.AST.SourceLocation> r = this.r;
                 Fable.AST.Fable.Type t = this.t;
                 Fable.AST.Fable.ReplaceCallInfo i = this.i;
-                // The forwarding is identical to cxr's. A change to the argument order has to be
-                // made in every pair, or the bound rules would receive their arguments
+                // The forwarding is identical to EnumerablesCall's. A change to the argument order
+                // has to be made in every pair, or the bound rules would receive their arguments
                 // differently.
                 return Replacements.enumerables(com, ctx, r, t, i, thisArg, args);
             }
@@ -168,27 +169,27 @@ namespace Fable.Transforms.PY
         /// argument order.
         /// </summary>
         [Serializable]
-        internal sealed class cxu : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<Fable.Transforms.FSharp2Fable.IFableCompiler, Fable.Transforms.FSharp2Fable.Context, Microsoft.FSharp.Core.FSharpOption<Fable.AST.SourceLocation>, Fable.AST.Fable.Type, Fable.AST.Fable.ReplaceCallInfo, Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpOption<Fable.AST.Fable.Expr>, Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Collections.FSharpList<Fable.AST.Fable.Expr>, Microsoft.FSharp.Core.FSharpOption<Fable.AST.Fable.Expr>>>>
+        internal sealed class EnumerablesFactory3 : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<Fable.Transforms.FSharp2Fable.IFableCompiler, Fable.Transforms.FSharp2Fable.Context, Microsoft.FSharp.Core.FSharpOption<Fable.AST.SourceLocation>, Fable.AST.Fable.Type, Fable.AST.Fable.ReplaceCallInfo, Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpOption<Fable.AST.Fable.Expr>, Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Collections.FSharpList<Fable.AST.Fable.Expr>, Microsoft.FSharp.Core.FSharpOption<Fable.AST.Fable.Expr>>>>
         {
             [DebuggerNonUserCode]
-            internal cxu()
+            internal EnumerablesFactory3()
             {
             }
 
             [DebuggerNonUserCode]
             public override Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpOption<Fable.AST.Fable.Expr>, Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Collections.FSharpList<Fable.AST.Fable.Expr>, Microsoft.FSharp.Core.FSharpOption<Fable.AST.Fable.Expr>>> Invoke(Fable.Transforms.FSharp2Fable.IFableCompiler com, Fable.Transforms.FSharp2Fable.Context ctx, Microsoft.FSharp.Core.FSharpOption<Fable.AST.SourceLocation> r, Fable.AST.Fable.Type t, Fable.AST.Fable.ReplaceCallInfo i)
             {
-                return new cxv(this, com, ctx, r, t, i);
+                return new EnumerablesCall3(this, com, ctx, r, t, i);
             }
 
-            internal static readonly cxu hmd = new cxu();
+            internal static readonly EnumerablesFactory3 Instance = new EnumerablesFactory3();
         }
 
         [Serializable]
-        internal sealed class cxv : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<Microsoft.FSharp.Core.FSharpOption<Fable.AST.Fable.Expr>, Microsoft.FSharp.Collections.FSharpList<Fable.AST.Fable.Expr>, Microsoft.FSharp.Core.FSharpOption<Fable.AST.Fable.Expr>>
+        internal sealed class EnumerablesCall3 : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<Microsoft.FSharp.Core.FSharpOption<Fable.AST.Fable.Expr>, Microsoft.FSharp.Collections.FSharpList<Fable.AST.Fable.Expr>, Microsoft.FSharp.Core.FSharpOption<Fable.AST.Fable.Expr>>
         {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-            public cxu parent;
+            public EnumerablesFactory3 parent;
             public Fable.Transforms.FSharp2Fable.IFableCompiler com;
             public Fable.Transforms.FSharp2Fable.Context ctx;
             public Microsoft.FSharp.Core.FSharpOption<Fable.AST.SourceLocation> r;
@@ -196,7 +197,7 @@ namespace Fable.Transforms.PY
             public Fable.AST.Fable.ReplaceCallInfo i;
 
             [DebuggerNonUserCode]
-            internal cxv(cxu parent, Fable.Transforms.FSharp2Fable.IFableCompiler com, Fable.Transforms.FSharp2Fable.Context ctx, Microsoft.FSharp.Core.FSharpOption<Fable.AST.SourceLocation> r, Fable.AST.Fable.Type t, Fable.AST.Fable.ReplaceCallInfo i)
+            internal EnumerablesCall3(EnumerablesFactory3 parent, Fable.Transforms.FSharp2Fable.IFableCompiler com, Fable.Transforms.FSharp2Fable.Context ctx, Microsoft.FSharp.Core.FSharpOption<Fable.AST.SourceLocation> r, Fable.AST.Fable.Type t, Fable.AST.Fable.ReplaceCallInfo i)
             {
                 this.parent = parent;
                 this.com = com;
@@ -223,27 +224,27 @@ namespace Fable.Transforms.PY
         /// it.
         /// </summary>
         [Serializable]
-        internal sealed class cxw : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<Fable.Transforms.FSharp2Fable.IFableCompiler, Fable.Transforms.FSharp2Fable.Context, Microsoft.FSharp.Core.FSharpOption<Fable.AST.SourceLocation>, Fable.AST.Fable.Type, Fable.AST.Fable.ReplaceCallInfo, Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpOption<Fable.AST.Fable.Expr>, Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Collections.FSharpList<Fable.AST.Fable.Expr>, Microsoft.FSharp.Core.FSharpOption<Fable.AST.Fable.Expr>>>>
+        internal sealed class EnumerablesFactory4 : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<Fable.Transforms.FSharp2Fable.IFableCompiler, Fable.Transforms.FSharp2Fable.Context, Microsoft.FSharp.Core.FSharpOption<Fable.AST.SourceLocation>, Fable.AST.Fable.Type, Fable.AST.Fable.ReplaceCallInfo, Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpOption<Fable.AST.Fable.Expr>, Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Collections.FSharpList<Fable.AST.Fable.Expr>, Microsoft.FSharp.Core.FSharpOption<Fable.AST.Fable.Expr>>>>
         {
             [DebuggerNonUserCode]
-            internal cxw()
+            internal EnumerablesFactory4()
             {
             }
 
             [DebuggerNonUserCode]
             public override Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpOption<Fable.AST.Fable.Expr>, Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Collections.FSharpList<Fable.AST.Fable.Expr>, Microsoft.FSharp.Core.FSharpOption<Fable.AST.Fable.Expr>>> Invoke(Fable.Transforms.FSharp2Fable.IFableCompiler com, Fable.Transforms.FSharp2Fable.Context ctx, Microsoft.FSharp.Core.FSharpOption<Fable.AST.SourceLocation> r, Fable.AST.Fable.Type t, Fable.AST.Fable.ReplaceCallInfo i)
             {
-                return new cxx(this, com, ctx, r, t, i);
+                return new EnumerablesCall4(this, com, ctx, r, t, i);
             }
 
-            internal static readonly cxw hmf = new cxw();
+            internal static readonly EnumerablesFactory4 Instance = new EnumerablesFactory4();
         }
 
         [Serializable]
-        internal sealed class cxx : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<Microsoft.FSharp.Core.FSharpOption<Fable.AST.Fable.Expr>, Microsoft.FSharp.Collections.FSharpList<Fable.AST.Fable.Expr>, Microsoft.FSharp.Core.FSharpOption<Fable.AST.Fable.Expr>>
+        internal sealed class EnumerablesCall4 : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<Microsoft.FSharp.Core.FSharpOption<Fable.AST.Fable.Expr>, Microsoft.FSharp.Collections.FSharpList<Fable.AST.Fable.Expr>, Microsoft.FSharp.Core.FSharpOption<Fable.AST.Fable.Expr>>
         {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-            public cxw parent;
+            public EnumerablesFactory4 parent;
             public Fable.Transforms.FSharp2Fable.IFableCompiler com;
             public Fable.Transforms.FSharp2Fable.Context ctx;
             public Microsoft.FSharp.Core.FSharpOption<Fable.AST.SourceLocation> r;
@@ -251,7 +252,7 @@ namespace Fable.Transforms.PY
             public Fable.AST.Fable.ReplaceCallInfo i;
 
             [DebuggerNonUserCode]
-            internal cxx(cxw parent, Fable.Transforms.FSharp2Fable.IFableCompiler com, Fable.Transforms.FSharp2Fable.Context ctx, Microsoft.FSharp.Core.FSharpOption<Fable.AST.SourceLocation> r, Fable.AST.Fable.Type t, Fable.AST.Fable.ReplaceCallInfo i)
+            internal EnumerablesCall4(EnumerablesFactory4 parent, Fable.Transforms.FSharp2Fable.IFableCompiler com, Fable.Transforms.FSharp2Fable.Context ctx, Microsoft.FSharp.Core.FSharpOption<Fable.AST.SourceLocation> r, Fable.AST.Fable.Type t, Fable.AST.Fable.ReplaceCallInfo i)
             {
                 this.parent = parent;
                 this.com = com;
@@ -278,31 +279,31 @@ namespace Fable.Transforms.PY
         /// enumerators rather than enumerables.
         /// </summary>
         [Serializable]
-        internal sealed class cxy : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<Fable.Transforms.FSharp2Fable.IFableCompiler, Fable.Transforms.FSharp2Fable.Context, Microsoft.FSharp.Core.FSharpOption<Fable.AST.SourceLocation>, Fable.AST.Fable.Type, Fable.AST.Fable.ReplaceCallInfo, Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpOption<Fable.AST.Fable.Expr>, Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Collections.FSharpList<Fable.AST.Fable.Expr>, Microsoft.FSharp.Core.FSharpOption<Fable.AST.Fable.Expr>>>>
+        internal sealed class EnumeratorsFactory : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<Fable.Transforms.FSharp2Fable.IFableCompiler, Fable.Transforms.FSharp2Fable.Context, Microsoft.FSharp.Core.FSharpOption<Fable.AST.SourceLocation>, Fable.AST.Fable.Type, Fable.AST.Fable.ReplaceCallInfo, Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpOption<Fable.AST.Fable.Expr>, Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Collections.FSharpList<Fable.AST.Fable.Expr>, Microsoft.FSharp.Core.FSharpOption<Fable.AST.Fable.Expr>>>>
         {
             [DebuggerNonUserCode]
-            internal cxy()
+            internal EnumeratorsFactory()
             {
             }
 
             [DebuggerNonUserCode]
             public override Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpOption<Fable.AST.Fable.Expr>, Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Collections.FSharpList<Fable.AST.Fable.Expr>, Microsoft.FSharp.Core.FSharpOption<Fable.AST.Fable.Expr>>> Invoke(Fable.Transforms.FSharp2Fable.IFableCompiler com, Fable.Transforms.FSharp2Fable.Context ctx, Microsoft.FSharp.Core.FSharpOption<Fable.AST.SourceLocation> r, Fable.AST.Fable.Type t, Fable.AST.Fable.ReplaceCallInfo i)
             {
-                return new cxz(this, com, ctx, r, t, i);
+                return new EnumeratorsCall(this, com, ctx, r, t, i);
             }
 
-            internal static readonly cxy hmh = new cxy();
+            internal static readonly EnumeratorsFactory Instance = new EnumeratorsFactory();
         }
 
         /// <summary>
-        /// This is the inner stage for cxy. Its fields and constructor match the enumerables pairs,
-        /// so only the target of the final call differs.
+        /// This is the inner stage for EnumeratorsFactory. Its fields and constructor match the
+        /// enumerables pairs, so only the target of the final call differs.
         /// </summary>
         [Serializable]
-        internal sealed class cxz : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<Microsoft.FSharp.Core.FSharpOption<Fable.AST.Fable.Expr>, Microsoft.FSharp.Collections.FSharpList<Fable.AST.Fable.Expr>, Microsoft.FSharp.Core.FSharpOption<Fable.AST.Fable.Expr>>
+        internal sealed class EnumeratorsCall : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<Microsoft.FSharp.Core.FSharpOption<Fable.AST.Fable.Expr>, Microsoft.FSharp.Collections.FSharpList<Fable.AST.Fable.Expr>, Microsoft.FSharp.Core.FSharpOption<Fable.AST.Fable.Expr>>
         {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-            public cxy parent;
+            public EnumeratorsFactory parent;
             public Fable.Transforms.FSharp2Fable.IFableCompiler com;
             public Fable.Transforms.FSharp2Fable.Context ctx;
             public Microsoft.FSharp.Core.FSharpOption<Fable.AST.SourceLocation> r;
@@ -310,7 +311,7 @@ namespace Fable.Transforms.PY
             public Fable.AST.Fable.ReplaceCallInfo i;
 
             [DebuggerNonUserCode]
-            internal cxz(cxy parent, Fable.Transforms.FSharp2Fable.IFableCompiler com, Fable.Transforms.FSharp2Fable.Context ctx, Microsoft.FSharp.Core.FSharpOption<Fable.AST.SourceLocation> r, Fable.AST.Fable.Type t, Fable.AST.Fable.ReplaceCallInfo i)
+            internal EnumeratorsCall(EnumeratorsFactory parent, Fable.Transforms.FSharp2Fable.IFableCompiler com, Fable.Transforms.FSharp2Fable.Context ctx, Microsoft.FSharp.Core.FSharpOption<Fable.AST.SourceLocation> r, Fable.AST.Fable.Type t, Fable.AST.Fable.ReplaceCallInfo i)
             {
                 this.parent = parent;
                 this.com = com;
@@ -335,30 +336,31 @@ namespace Fable.Transforms.PY
         }
 
         /// <summary>
-        /// This is a second pair forwarding to enumerators, with the same shape as cxy and cxz.
+        /// This is a second pair forwarding to enumerators, with the same shape as EnumeratorsFactory
+        /// and EnumeratorsCall.
         /// </summary>
         [Serializable]
-        internal sealed class cya : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<Fable.Transforms.FSharp2Fable.IFableCompiler, Fable.Transforms.FSharp2Fable.Context, Microsoft.FSharp.Core.FSharpOption<Fable.AST.SourceLocation>, Fable.AST.Fable.Type, Fable.AST.Fable.ReplaceCallInfo, Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpOption<Fable.AST.Fable.Expr>, Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Collections.FSharpList<Fable.AST.Fable.Expr>, Microsoft.FSharp.Core.FSharpOption<Fable.AST.Fable.Expr>>>>
+        internal sealed class EnumeratorsFactory2 : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<Fable.Transforms.FSharp2Fable.IFableCompiler, Fable.Transforms.FSharp2Fable.Context, Microsoft.FSharp.Core.FSharpOption<Fable.AST.SourceLocation>, Fable.AST.Fable.Type, Fable.AST.Fable.ReplaceCallInfo, Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpOption<Fable.AST.Fable.Expr>, Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Collections.FSharpList<Fable.AST.Fable.Expr>, Microsoft.FSharp.Core.FSharpOption<Fable.AST.Fable.Expr>>>>
         {
             [DebuggerNonUserCode]
-            internal cya()
+            internal EnumeratorsFactory2()
             {
             }
 
             [DebuggerNonUserCode]
             public override Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpOption<Fable.AST.Fable.Expr>, Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Collections.FSharpList<Fable.AST.Fable.Expr>, Microsoft.FSharp.Core.FSharpOption<Fable.AST.Fable.Expr>>> Invoke(Fable.Transforms.FSharp2Fable.IFableCompiler com, Fable.Transforms.FSharp2Fable.Context ctx, Microsoft.FSharp.Core.FSharpOption<Fable.AST.SourceLocation> r, Fable.AST.Fable.Type t, Fable.AST.Fable.ReplaceCallInfo i)
             {
-                return new cyb(this, com, ctx, r, t, i);
+                return new EnumeratorsCall2(this, com, ctx, r, t, i);
             }
 
-            internal static readonly cya hmj = new cya();
+            internal static readonly EnumeratorsFactory2 Instance = new EnumeratorsFactory2();
         }
 
         [Serializable]
-        internal sealed class cyb : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<Microsoft.FSharp.Core.FSharpOption<Fable.AST.Fable.Expr>, Microsoft.FSharp.Collections.FSharpList<Fable.AST.Fable.Expr>, Microsoft.FSharp.Core.FSharpOption<Fable.AST.Fable.Expr>>
+        internal sealed class EnumeratorsCall2 : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<Microsoft.FSharp.Core.FSharpOption<Fable.AST.Fable.Expr>, Microsoft.FSharp.Collections.FSharpList<Fable.AST.Fable.Expr>, Microsoft.FSharp.Core.FSharpOption<Fable.AST.Fable.Expr>>
         {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-            public cya parent;
+            public EnumeratorsFactory2 parent;
             public Fable.Transforms.FSharp2Fable.IFableCompiler com;
             public Fable.Transforms.FSharp2Fable.Context ctx;
             public Microsoft.FSharp.Core.FSharpOption<Fable.AST.SourceLocation> r;
@@ -366,7 +368,7 @@ namespace Fable.Transforms.PY
             public Fable.AST.Fable.ReplaceCallInfo i;
 
             [DebuggerNonUserCode]
-            internal cyb(cya parent, Fable.Transforms.FSharp2Fable.IFableCompiler com, Fable.Transforms.FSharp2Fable.Context ctx, Microsoft.FSharp.Core.FSharpOption<Fable.AST.SourceLocation> r, Fable.AST.Fable.Type t, Fable.AST.Fable.ReplaceCallInfo i)
+            internal EnumeratorsCall2(EnumeratorsFactory2 parent, Fable.Transforms.FSharp2Fable.IFableCompiler com, Fable.Transforms.FSharp2Fable.Context ctx, Microsoft.FSharp.Core.FSharpOption<Fable.AST.SourceLocation> r, Fable.AST.Fable.Type t, Fable.AST.Fable.ReplaceCallInfo i)
             {
                 this.parent = parent;
                 this.com = com;
@@ -383,7 +385,7 @@ namespace Fable.Transforms.PY
                 Microsoft.FSharp.Core.FSharpOption<Fable.AST.SourceLocation> r = this.r;
                 Fable.AST.Fable.Type t = this.t;
                 Fable.AST.Fable.ReplaceCallInfo i = this.i;
-                // The forwarding to enumerators is identical to cxz's.
+                // The forwarding to enumerators is identical to EnumeratorsCall's.
                 return Replacements.enumerators(com, ctx, r, t, i, thisArg, args);
             }
         }
@@ -392,27 +394,27 @@ namespace Fable.Transforms.PY
         /// This is a third pair forwarding to enumerators, built like the two before it.
         /// </summary>
         [Serializable]
-        internal sealed class cyc : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<Fable.Transforms.FSharp2Fable.IFableCompiler, Fable.Transforms.FSharp2Fable.Context, Microsoft.FSharp.Core.FSharpOption<Fable.AST.SourceLocation>, Fable.AST.Fable.Type, Fable.AST.Fable.ReplaceCallInfo, Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpOption<Fable.AST.Fable.Expr>, Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Collections.FSharpList<Fable.AST.Fable.Expr>, Microsoft.FSharp.Core.FSharpOption<Fable.AST.Fable.Expr>>>>
+        internal sealed class EnumeratorsFactory3 : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<Fable.Transforms.FSharp2Fable.IFableCompiler, Fable.Transforms.FSharp2Fable.Context, Microsoft.FSharp.Core.FSharpOption<Fable.AST.SourceLocation>, Fable.AST.Fable.Type, Fable.AST.Fable.ReplaceCallInfo, Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpOption<Fable.AST.Fable.Expr>, Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Collections.FSharpList<Fable.AST.Fable.Expr>, Microsoft.FSharp.Core.FSharpOption<Fable.AST.Fable.Expr>>>>
         {
             [DebuggerNonUserCode]
-            internal cyc()
+            internal EnumeratorsFactory3()
             {
             }
 
             [DebuggerNonUserCode]
             public override Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpOption<Fable.AST.Fable.Expr>, Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Collections.FSharpList<Fable.AST.Fable.Expr>, Microsoft.FSharp.Core.FSharpOption<Fable.AST.Fable.Expr>>> Invoke(Fable.Transforms.FSharp2Fable.IFableCompiler com, Fable.Transforms.FSharp2Fable.Context ctx, Microsoft.FSharp.Core.FSharpOption<Fable.AST.SourceLocation> r, Fable.AST.Fable.Type t, Fable.AST.Fable.ReplaceCallInfo i)
             {
-                return new cyd(this, com, ctx, r, t, i);
+                return new EnumeratorsCall3(this, com, ctx, r, t, i);
             }
 
-            internal static readonly cyc hml = new cyc();
+            internal static readonly EnumeratorsFactory3 Instance = new EnumeratorsFactory3();
         }
 
         [Serializable]
-        internal sealed class cyd : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<Microsoft.FSharp.Core.FSharpOption<Fable.AST.Fable.Expr>, Microsoft.FSharp.Collections.FSharpList<Fable.AST.Fable.Expr>, Microsoft.FSharp.Core.FSharpOption<Fable.AST.Fable.Expr>>
+        internal sealed class EnumeratorsCall3 : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<Microsoft.FSharp.Core.FSharpOption<Fable.AST.Fable.Expr>, Microsoft.FSharp.Collections.FSharpList<Fable.AST.Fable.Expr>, Microsoft.FSharp.Core.FSharpOption<Fable.AST.Fable.Expr>>
         {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-            public cyc parent;
+            public EnumeratorsFactory3 parent;
             public Fable.Transforms.FSharp2Fable.IFableCompiler com;
             public Fable.Transforms.FSharp2Fable.Context ctx;
             public Microsoft.FSharp.Core.FSharpOption<Fable.AST.SourceLocation> r;
@@ -420,7 +422,7 @@ namespace Fable.Transforms.PY
             public Fable.AST.Fable.ReplaceCallInfo i;
 
             [DebuggerNonUserCode]
-            internal cyd(cyc parent, Fable.Transforms.FSharp2Fable.IFableCompiler com, Fable.Transforms.FSharp2Fable.Context ctx, Microsoft.FSharp.Core.FSharpOption<Fable.AST.SourceLocation> r, Fable.AST.Fable.Type t, Fable.AST.Fable.ReplaceCallInfo i)
+            internal EnumeratorsCall3(EnumeratorsFactory3 parent, Fable.Transforms.FSharp2Fable.IFableCompiler com, Fable.Transforms.FSharp2Fable.Context ctx, Microsoft.FSharp.Core.FSharpOption<Fable.AST.SourceLocation> r, Fable.AST.Fable.Type t, Fable.AST.Fable.ReplaceCallInfo i)
             {
                 this.parent = parent;
                 this.com = com;
@@ -437,20 +439,20 @@ namespace Fable.Transforms.PY
                 Microsoft.FSharp.Core.FSharpOption<Fable.AST.SourceLocation> r = this.r;
                 Fable.AST.Fable.Type t = this.t;
                 Fable.AST.Fable.ReplaceCallInfo i = this.i;
-                // The forwarding to enumerators is identical to cxz and cyb.
+                // The forwarding to enumerators is identical to EnumeratorsCall and EnumeratorsCall2.
                 return Replacements.enumerators(com, ctx, r, t, i, thisArg, args);
             }
         }
 
         [Serializable]
-        internal sealed partial class cye : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<Fable.Transforms.FSharp2Fable.IFableCompiler, Fable.Transforms.FSharp2Fable.Context, Microsoft.FSharp.Core.FSharpOption<Fable.AST.SourceLocation>, Fable.AST.Fable.Type, Fable.AST.Fable.ReplaceCallInfo, Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpOption<Fable.AST.Fable.Expr>, Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Collections.FSharpList<Fable.AST.Fable.Expr>, Microsoft.FSharp.Core.FSharpOption<Fable.AST.Fable.Expr>>>>
+        internal sealed partial class PendingFactory : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<Fable.Transforms.FSharp2Fable.IFableCompiler, Fable.Transforms.FSharp2Fable.Context, Microsoft.FSharp.Core.FSharpOption<Fable.AST.SourceLocation>, Fable.AST.Fable.Type, Fable.AST.Fable.ReplaceCallInfo, Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpOption<Fable.AST.Fable.Expr>, Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Collections.FSharpList<Fable.AST.Fable.Expr>, Microsoft.FSharp.Core.FSharpOption<Fable.AST.Fable.Expr>>>>
         {
             /// <summary>
-            /// cye takes the same five leading arguments as cxq, cxs and the other outer stages,
-            /// and its constructor keeps no state.
+            /// PendingFactory takes the same five leading arguments as EnumerablesFactory,
+            /// EnumerablesFactory2 and the other outer stages, and its constructor keeps no state.
             /// </summary>
             [DebuggerNonUserCode]
-            internal cye()
+            internal PendingFactory()
             {
             }
         }
