@@ -10,110 +10,104 @@ namespace Fable.Transforms.Beam
     {
         internal static int CompareTryCatch(ErlExpr.TryCatch thisCast, ErlExpr.TryCatch objCast, Unit unitVar)
         {
-            int choice1of2;
-            var comp = LanguagePrimitives.GenericComparer;
-            choice1of2 = global::System.String.CompareOrdinal(thisCast._catchClassVar, objCast._catchClassVar);
-            if (choice1of2 < 0)
+            int classComparison = string.CompareOrdinal(thisCast._catchClassVar, objCast._catchClassVar);
+            if (classComparison < 0)
             {
-                return choice1of2;
+                return classComparison;
             }
-            else if (choice1of2 > 0)
+            else if (classComparison > 0)
             {
-                return choice1of2;
+                return classComparison;
             }
             else
             {
-                var comp0040 = LanguagePrimitives.GenericComparer;
-                var choice1of20040 = global::System.String.CompareOrdinal(thisCast._catchReasonVar, objCast._catchReasonVar);
-                if (choice1of20040 < 0)
+                var reasonComparison = string.CompareOrdinal(thisCast._catchReasonVar, objCast._catchReasonVar);
+                if (reasonComparison < 0)
                 {
-                    return choice1of20040;
+                    return reasonComparison;
                 }
-                else if (choice1of20040 > 0)
+                else if (reasonComparison > 0)
                 {
-                    return choice1of20040;
+                    return reasonComparison;
                 }
                 else
                 {
-                    var comp00400040 = LanguagePrimitives.GenericComparer;
-                    var choice1of200400040 = global::System.String.CompareOrdinal(thisCast._catchStackVar, objCast._catchStackVar);
-                    if (choice1of200400040 < 0)
+                    var stackComparison = string.CompareOrdinal(thisCast._catchStackVar, objCast._catchStackVar);
+                    if (stackComparison < 0)
                     {
-                        return choice1of200400040;
+                        return stackComparison;
                     }
-                    else if (choice1of200400040 > 0)
+                    else if (stackComparison > 0)
                     {
-                        return choice1of200400040;
+                        return stackComparison;
                     }
                     else
                     {
-                        var comp004000400040 = LanguagePrimitives.GenericComparer;
-                        var choice1of2004000400040 = thisCast._catchBody.CompareTo((object)objCast._catchBody, comp004000400040);
-                        if (choice1of2004000400040 < 0)
+                        var bodyComparison = thisCast._catchBody.CompareTo((object)objCast._catchBody, LanguagePrimitives.GenericComparer);
+                        if (bodyComparison < 0)
                         {
-                            return choice1of2004000400040;
+                            return bodyComparison;
                         }
-                        else if (choice1of2004000400040 > 0)
+                        else if (bodyComparison > 0)
                         {
-                            return choice1of2004000400040;
+                            return bodyComparison;
                         }
                         else
                         {
-                            var comp0040004000400040 = LanguagePrimitives.GenericComparer;
-                            return thisCast._after.CompareTo((object)objCast._after, comp0040004000400040);
+                            return thisCast._after.CompareTo((object)objCast._after, LanguagePrimitives.GenericComparer);
                         }
                     }
                 }
             }
         }
 
-        internal static int CompareTryCatchWith(IComparer comp, ErlExpr.TryCatch thisCastu, ErlExpr.TryCatch thatCastu, Unit unitVar)
+        internal static int CompareTryCatchWith(IComparer comp, ErlExpr.TryCatch thisCast, ErlExpr.TryCatch objCast, Unit unitVar)
         {
-            var c = global::System.String.CompareOrdinal(thisCastu._catchClassVar, thatCastu._catchClassVar);
-            if (c < 0)
+            var classComparison = string.CompareOrdinal(thisCast._catchClassVar, objCast._catchClassVar);
+            if (classComparison < 0)
             {
-                return c;
+                return classComparison;
             }
-            else if (c > 0)
+            else if (classComparison > 0)
             {
-                return c;
+                return classComparison;
             }
             else
             {
-                var c0040 = global::System.String.CompareOrdinal(thisCastu._catchReasonVar, thatCastu._catchReasonVar);
-                if (c0040 < 0)
+                var reasonComparison = string.CompareOrdinal(thisCast._catchReasonVar, objCast._catchReasonVar);
+                if (reasonComparison < 0)
                 {
-                    return c0040;
+                    return reasonComparison;
                 }
-                else if (c0040 > 0)
+                else if (reasonComparison > 0)
                 {
-                    return c0040;
+                    return reasonComparison;
                 }
                 else
                 {
-                    var c00400040 = global::System.String.CompareOrdinal(thisCastu._catchStackVar, thatCastu._catchStackVar);
-                    if (c00400040 < 0)
+                    var stackComparison = string.CompareOrdinal(thisCast._catchStackVar, objCast._catchStackVar);
+                    if (stackComparison < 0)
                     {
-                        return c00400040;
+                        return stackComparison;
                     }
-                    else if (c00400040 > 0)
+                    else if (stackComparison > 0)
                     {
-                        return c00400040;
+                        return stackComparison;
                     }
                     else
                     {
-                        var c004000400040 = thisCastu._catchBody.CompareTo((object)thatCastu._catchBody, comp);
-                        if (c004000400040 < 0)
+                        var bodyComparison = thisCast._catchBody.CompareTo((object)objCast._catchBody, comp);
+                        if (bodyComparison < 0)
                         {
-                            return c004000400040;
+                            return bodyComparison;
                         }
-                        else if (c004000400040 > 0)
+                        else if (bodyComparison > 0)
                         {
-                            return c004000400040;
+                            return bodyComparison;
                         }
                         else
                         {
-                            return thisCastu._after.CompareTo((object)thatCastu._after, comp);
+                            return thisCast._after.CompareTo((object)objCast._after, comp);
                         }
                     }
                 }
