@@ -1,22 +1,16 @@
+using System;
 using System.Collections;
 using System.Diagnostics;
+using System.Diagnostics.CodeAnalysis;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
-using Serializable = global::System.SerializableAttribute;
-using IEquatable_1 = global::System.IEquatable<global::Fable.AST.Php.PhpFun>;
-using IStructuralEquatable = global::System.Collections.IStructuralEquatable;
-using IComparable_1 = global::System.IComparable<global::Fable.AST.Php.PhpFun>;
-using IComparable = global::System.IComparable;
-using IStructuralComparable = global::System.Collections.IStructuralComparable;
-using CompilationMapping = global::Microsoft.FSharp.Core.CompilationMappingAttribute;
-using SourceConstructFlags = global::Microsoft.FSharp.Core.SourceConstructFlags;
 
 namespace Fable.AST.Php
 {
     [Serializable]
     [CompilationMapping(SourceConstructFlags.RecordType)]
-    public sealed partial class PhpFun : IEquatable_1, IStructuralEquatable,
-    IComparable_1, IComparable, IStructuralComparable
+    public sealed partial class PhpFun : IEquatable<PhpFun>, IStructuralEquatable,
+    IComparable<PhpFun>, IComparable, IStructuralComparable
     {
         /// <summary>
         /// Fields are set only in the constructor and exposed through read-only properties, so an
@@ -85,7 +79,7 @@ namespace Fable.AST.Php
         /// Keeps every field and property of PhpFun when the assembly is trimmed, because
         /// reflection-based printing and F# reflection reach them without static references.
         /// </summary>
-        [global::System.Diagnostics.CodeAnalysis.DynamicDependency(global::System.Diagnostics.CodeAnalysis.DynamicallyAccessedMemberTypes.PublicFields | global::System.Diagnostics.CodeAnalysis.DynamicallyAccessedMemberTypes.NonPublicFields | global::System.Diagnostics.CodeAnalysis.DynamicallyAccessedMemberTypes.PublicProperties | global::System.Diagnostics.CodeAnalysis.DynamicallyAccessedMemberTypes.NonPublicProperties, typeof(PhpFun))]
+        [DynamicDependency(DynamicallyAccessedMemberTypes.PublicFields | DynamicallyAccessedMemberTypes.NonPublicFields | DynamicallyAccessedMemberTypes.PublicProperties | DynamicallyAccessedMemberTypes.NonPublicProperties, typeof(PhpFun))]
         public PhpFun(string name, FSharpList<string> args, FSharpList<PhpStatement> matchings, FSharpList<PhpStatement> body, bool @static)
         {
             this.name = name;
@@ -93,7 +87,6 @@ namespace Fable.AST.Php
             this.matchings = matchings;
             this.body = body;
             this.isStatic = @static;
-
         }
         public override string ToString()
         {
@@ -111,16 +104,13 @@ namespace Fable.AST.Php
             {
                 if (obj != null)
                 {
-                    int num;
-                    IComparer comparer = LanguagePrimitives.GenericComparer;
                     // Ordinal comparison ignores culture and case rules, so "B" sorts before "a"
                     // because uppercase letters have lower code points.
-                    num = string.CompareOrdinal(this.name, obj.name);
+                    int nameComparison = string.CompareOrdinal(this.name, obj.name);
                     // Only a negative name result returns here. A positive one is handed to the
                     // closure, which returns it before comparing the remaining fields.
-                    if (num < 0) return num;
-                    FSharpFunc<Unit, int> fSharpFunc = new CompareClosure(this, obj, num);
-                    return fSharpFunc.Invoke(null);
+                    if (nameComparison < 0) return nameComparison;
+                    return new CompareClosure(this, obj, nameComparison).Invoke(null);
                 }
                 else
                 {
@@ -148,15 +138,14 @@ namespace Fable.AST.Php
         /// </summary>
         public int CompareTo(object obj, IComparer comp)
         {
-            PhpFun obj2 = (PhpFun)obj;
+            PhpFun other = (PhpFun)obj;
             if (this != null)
             {
-                if ((PhpFun)obj != null)
+                if (other != null)
                 {
-                    int num = string.CompareOrdinal(this.name, obj2.name);
-                    if (num < 0) return num;
-                    FSharpFunc<Unit, int> fSharpFunc = new CompareWithComparerClosure(this, comp, obj2, num);
-                    return fSharpFunc.Invoke(null);
+                    int nameComparison = string.CompareOrdinal(this.name, other.name);
+                    if (nameComparison < 0) return nameComparison;
+                    return new CompareWithComparerClosure(this, comp, other, nameComparison).Invoke(null);
                 }
                 else
                 {
@@ -165,7 +154,7 @@ namespace Fable.AST.Php
             }
             else
             {
-                if ((PhpFun)obj != null)
+                if (other != null)
                 {
                     return -1;
                 }
@@ -180,18 +169,18 @@ namespace Fable.AST.Php
         {
             if (this != null)
             {
-                int num = 0;
+                int hash = 0;
                 // Each step adds the field hash and the running value shifted left by 6 and right
                 // by 2 to a fixed constant. Starting from 0 with Static true: -1640531527 + (1 +
                 // 0) = -1640531526.
-                num = -1640531527 + ((this.isStatic ? 1 : 0) + ((num << 6) + (num >> 2)));
-                num = -1640531527 + (this.body.GetHashCode(comp) + ((num << 6) + (num >> 2)));
-                num = -1640531527 + (this.matchings.GetHashCode(comp) + ((num << 6) + (num >> 2)));
-                num = -1640531527 + (this.args.GetHashCode(comp) + ((num << 6) + (num >> 2)));
+                hash = -1640531527 + ((this.isStatic ? 1 : 0) + ((hash << 6) + (hash >> 2)));
+                hash = -1640531527 + (this.body.GetHashCode(comp) + ((hash << 6) + (hash >> 2)));
+                hash = -1640531527 + (this.matchings.GetHashCode(comp) + ((hash << 6) + (hash >> 2)));
+                hash = -1640531527 + (this.args.GetHashCode(comp) + ((hash << 6) + (hash >> 2)));
                 // A null Name hashes to 0, which matches Equals, where string.Equals counts two
                 // null names as equal. Name uses its own string hash rather than comp.
-                num = -1640531527 + ((this.name == null ? 0 : this.name.GetHashCode()) + ((num << 6) + (num >> 2)));
-                return num;
+                hash = -1640531527 + ((this.name == null ? 0 : this.name.GetHashCode()) + ((hash << 6) + (hash >> 2)));
+                return hash;
             }
             else
             {
@@ -244,12 +233,11 @@ namespace Fable.AST.Php
         }
         public bool Equals(object obj, IEqualityComparer comp)
         {
-            PhpFun obj2 = this;
             // An argument that is null or not a PhpFun yields false rather than an exception.
-            PhpFun obj3 = obj as PhpFun;
-            if (obj3 != null)
+            PhpFun other = obj as PhpFun;
+            if (other != null)
             {
-                return obj2.Equals(obj3, comp);
+                return this.Equals(other, comp);
             }
             else return false;
         }
@@ -315,27 +303,22 @@ namespace Fable.AST.Php
             public override int Invoke(Unit unitVar)
             {
                 if (n > 0) return n;
-                int num;
                 IComparer comparer = LanguagePrimitives.GenericComparer;
                 FSharpList<string> thisArgs = this.@this.args;
                 FSharpList<string> otherArgs = obj.args;
-                num = thisArgs.CompareTo(otherArgs, comparer);
-                if (num < 0) return num;
-                if (num > 0) return num;
-                comparer = LanguagePrimitives.GenericComparer;
-                int num2;
+                int argsComparison = thisArgs.CompareTo(otherArgs, comparer);
+                if (argsComparison < 0) return argsComparison;
+                if (argsComparison > 0) return argsComparison;
                 FSharpList<PhpStatement> thisList = this.@this.matchings;
                 FSharpList<PhpStatement> otherList = obj.matchings;
-                num2 = thisList.CompareTo(otherList, comparer);
-                if (num2 < 0) return num2;
-                if (num2 > 0) return num2;
-                comparer = LanguagePrimitives.GenericComparer;
+                int matchingsComparison = thisList.CompareTo(otherList, comparer);
+                if (matchingsComparison < 0) return matchingsComparison;
+                if (matchingsComparison > 0) return matchingsComparison;
                 thisList = this.@this.body;
                 otherList = obj.body;
-                int num3 = thisList.CompareTo(otherList, comparer);
-                if (num3 < 0) return num3;
-                if (num3 > 0) return num3;
-                comparer = LanguagePrimitives.GenericComparer;
+                int bodyComparison = thisList.CompareTo(otherList, comparer);
+                if (bodyComparison < 0) return bodyComparison;
+                if (bodyComparison > 0) return bodyComparison;
                 bool thisStatic = this.@this.isStatic;
                 bool otherStatic = obj.isStatic;
                 // Static compares as 0 or 1, so false sorts before true. True against false gives
@@ -351,7 +334,7 @@ namespace Fable.AST.Php
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public IComparer comp;
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-            public PhpFun objTemp;
+            public PhpFun obj;
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public int n;
             /// <summary>
@@ -361,25 +344,23 @@ namespace Fable.AST.Php
             public override int Invoke(Unit unitVar)
             {
                 if (n > 0) return n;
-                int num;
                 FSharpList<string> thisArgs = this.@this.args;
-                FSharpList<string> otherArgs = objTemp.args;
-                num = thisArgs.CompareTo(otherArgs, comp);
-                if (num < 0) return num;
-                if (num > 0) return num;
-                int num2;
+                FSharpList<string> otherArgs = obj.args;
+                int argsComparison = thisArgs.CompareTo(otherArgs, comp);
+                if (argsComparison < 0) return argsComparison;
+                if (argsComparison > 0) return argsComparison;
                 FSharpList<PhpStatement> thisList = this.@this.matchings;
-                FSharpList<PhpStatement> otherList = objTemp.matchings;
-                num2 = thisList.CompareTo(otherList, comp);
-                if (num2 < 0) return num2;
-                if (num2 > 0) return num2;
+                FSharpList<PhpStatement> otherList = obj.matchings;
+                int matchingsComparison = thisList.CompareTo(otherList, comp);
+                if (matchingsComparison < 0) return matchingsComparison;
+                if (matchingsComparison > 0) return matchingsComparison;
                 thisList = this.@this.body;
-                otherList = objTemp.body;
-                int num3 = thisList.CompareTo(otherList, comp);
-                if (num3 < 0) return num3;
-                if (num3 > 0) return num3;
+                otherList = obj.body;
+                int bodyComparison = thisList.CompareTo(otherList, comp);
+                if (bodyComparison < 0) return bodyComparison;
+                if (bodyComparison > 0) return bodyComparison;
                 bool thisStatic = this.@this.isStatic;
-                bool otherStatic = objTemp.isStatic;
+                bool otherStatic = obj.isStatic;
                 return (thisStatic ? 1 : 0) - (otherStatic ? 1 : 0);
             }
         }
