@@ -403,82 +403,64 @@ namespace Fable.Transforms.Rust.AST {
               // Tags are compared before anything else. Every cast below relies on equal tags
               // meaning both objects are the same subclass; reorder these steps and a mismatched
               // pair would throw InvalidCastException.
-              int num = this._tag;
-              int num2 = obj._tag;
-              if (num == num2) {
+              if (this._tag == obj._tag) {
                 switch (this.Tag) {
                   case 11: {
-                    Fable.Transforms.Rust.AST.Types.token.TokenKind.BinOp _obj = (Fable.Transforms.Rust.AST.Types.token.TokenKind.BinOp)this;
-                    Fable.Transforms.Rust.AST.Types.token.TokenKind.BinOp _obj2 = (Fable.Transforms.Rust.AST.Types.token.TokenKind.BinOp)obj;
-                    Fable.Transforms.Rust.AST.Types.token.BinOpToken binOpToken = _obj.item;
-                    Fable.Transforms.Rust.AST.Types.token.BinOpToken item = _obj2.item;
-                    return binOpToken.Equals(item, comp);
+                    var x = (BinOp)this;
+                    var y = (BinOp)obj;
+                    return x.item.Equals(y.item, comp);
                   }
                   case 12: {
-                    Fable.Transforms.Rust.AST.Types.token.TokenKind.BinOpEq _obj3 = (Fable.Transforms.Rust.AST.Types.token.TokenKind.BinOpEq)this;
-                    Fable.Transforms.Rust.AST.Types.token.TokenKind.BinOpEq _obj4 = (Fable.Transforms.Rust.AST.Types.token.TokenKind.BinOpEq)obj;
-                    Fable.Transforms.Rust.AST.Types.token.BinOpToken binOpToken = _obj3.item;
-                    Fable.Transforms.Rust.AST.Types.token.BinOpToken item = _obj4.item;
-                    return binOpToken.Equals(item, comp);
+                    var x = (BinOpEq)this;
+                    var y = (BinOpEq)obj;
+                    return x.item.Equals(y.item, comp);
                   }
                   case 29: {
-                    Fable.Transforms.Rust.AST.Types.token.TokenKind.OpenDelim _obj5 = (Fable.Transforms.Rust.AST.Types.token.TokenKind.OpenDelim)this;
-                    Fable.Transforms.Rust.AST.Types.token.TokenKind.OpenDelim _obj6 = (Fable.Transforms.Rust.AST.Types.token.TokenKind.OpenDelim)obj;
-                    Fable.Transforms.Rust.AST.Types.token.DelimToken delimToken = _obj5.item;
-                    Fable.Transforms.Rust.AST.Types.token.DelimToken item2 = _obj6.item;
-                    return delimToken.Equals(item2, comp);
+                    var x = (OpenDelim)this;
+                    var y = (OpenDelim)obj;
+                    return x.item.Equals(y.item, comp);
                   }
                   case 30: {
-                    Fable.Transforms.Rust.AST.Types.token.TokenKind.CloseDelim _obj7 = (Fable.Transforms.Rust.AST.Types.token.TokenKind.CloseDelim)this;
-                    Fable.Transforms.Rust.AST.Types.token.TokenKind.CloseDelim _obj8 = (Fable.Transforms.Rust.AST.Types.token.TokenKind.CloseDelim)obj;
-                    Fable.Transforms.Rust.AST.Types.token.DelimToken delimToken = _obj7.item;
-                    Fable.Transforms.Rust.AST.Types.token.DelimToken item2 = _obj8.item;
-                    return delimToken.Equals(item2, comp);
+                    var x = (CloseDelim)this;
+                    var y = (CloseDelim)obj;
+                    return x.item.Equals(y.item, comp);
                   }
                   case 31: {
-                    Fable.Transforms.Rust.AST.Types.token.TokenKind.Literal _obj9 = (Fable.Transforms.Rust.AST.Types.token.TokenKind.Literal)this;
-                    Fable.Transforms.Rust.AST.Types.token.TokenKind.Literal _obj10 = (Fable.Transforms.Rust.AST.Types.token.TokenKind.Literal)obj;
-                    Fable.Transforms.Rust.AST.Types.token.Lit lit = _obj9.item;
-                    Fable.Transforms.Rust.AST.Types.token.Lit item3 = _obj10.item;
-                    return lit.Equals(item3, comp);
+                    var x = (Literal)this;
+                    var y = (Literal)obj;
+                    return x.item.Equals(y.item, comp);
                   }
                   case 32: {
-                    Fable.Transforms.Rust.AST.Types.token.TokenKind.Ident _obj11 = (Fable.Transforms.Rust.AST.Types.token.TokenKind.Ident)this;
-                    Fable.Transforms.Rust.AST.Types.token.TokenKind.Ident _obj12 = (Fable.Transforms.Rust.AST.Types.token.TokenKind.Ident)obj;
+                    var x = (Ident)this;
+                    var y = (Ident)obj;
                     // Static String.Equals is ordinal and case-sensitive, and two null names count
                     // as equal. Equal names also need the same is_raw flag, so a raw and a plain
                     // identifier with identical text differ.
-                    if (String.Equals(_obj11.item1, _obj12.item1)) {
-                      return _obj11._is_raw == _obj12._is_raw;
+                    if (String.Equals(x.item1, y.item1)) {
+                      return x._is_raw == y._is_raw;
                     }
                     return false;
                   }
                   case 33: {
-                    Fable.Transforms.Rust.AST.Types.token.TokenKind.Lifetime _obj13 = (Fable.Transforms.Rust.AST.Types.token.TokenKind.Lifetime)this;
-                    Fable.Transforms.Rust.AST.Types.token.TokenKind.Lifetime _obj14 = (Fable.Transforms.Rust.AST.Types.token.TokenKind.Lifetime)obj;
+                    var x = (Lifetime)this;
+                    var y = (Lifetime)obj;
                     // Ordinal comparison, null-tolerant. Lifetime names differing only in case are
                     // unequal.
-                    return String.Equals(_obj13.item, _obj14.item);
+                    return String.Equals(x.item, y.item);
                   }
                   case 34: {
-                    Fable.Transforms.Rust.AST.Types.token.TokenKind.Interpolated _obj15 = (Fable.Transforms.Rust.AST.Types.token.TokenKind.Interpolated)this;
-                    Fable.Transforms.Rust.AST.Types.token.TokenKind.Interpolated _obj16 = (Fable.Transforms.Rust.AST.Types.token.TokenKind.Interpolated)obj;
-                    Fable.Transforms.Rust.AST.Types.token.Nonterminal nonterminal = _obj15.item;
-                    Fable.Transforms.Rust.AST.Types.token.Nonterminal item4 = _obj16.item;
-                    return nonterminal.Equals(item4, comp);
+                    var x = (Interpolated)this;
+                    var y = (Interpolated)obj;
+                    return x.item.Equals(y.item, comp);
                   }
                   case 35: {
-                    Fable.Transforms.Rust.AST.Types.token.TokenKind.DocComment _obj17 = (Fable.Transforms.Rust.AST.Types.token.TokenKind.DocComment)this;
-                    Fable.Transforms.Rust.AST.Types.token.TokenKind.DocComment _obj18 = (Fable.Transforms.Rust.AST.Types.token.TokenKind.DocComment)obj;
+                    var x = (DocComment)this;
+                    var y = (DocComment)obj;
                     // Kind is checked first, then style, then text. Any mismatch returns false
                     // without looking at later fields.
-                    Fable.Transforms.Rust.AST.Types.token.CommentKind commentKind = _obj17.item1;
-                    Fable.Transforms.Rust.AST.Types.token.CommentKind item5 = _obj18.item1;
-                    if (commentKind.Equals(item5, comp)) {
-                      Fable.Transforms.Rust.AST.Types.AttrStyle attrStyle = _obj17.item2;
-                      Fable.Transforms.Rust.AST.Types.AttrStyle item6 = _obj18.item2;
-                      if (attrStyle.Equals(item6, comp)) {
-                        return String.Equals(_obj17.item3, _obj18.item3);
+                    if (x.item1.Equals(y.item1, comp)) {
+                      if (x.item2.Equals(y.item2, comp)) {
+                        return String.Equals(x.item3, y.item3);
                       }
                       return false;
                     }
@@ -521,72 +503,64 @@ namespace Fable.Transforms.Rust.AST {
         {
           if (this != null) {
             if (obj != null) {
-              int num = this._tag;
-              int num2 = obj._tag;
-              if (num == num2) {
+              if (this._tag == obj._tag) {
                 switch (this.Tag) {
                   // Payload equality for BinOp is BinOpToken's default Equals; the operator alone
                   // decides.
                   case 11: {
-                    Fable.Transforms.Rust.AST.Types.token.TokenKind.BinOp _obj = (Fable.Transforms.Rust.AST.Types.token.TokenKind.BinOp)this;
-                    Fable.Transforms.Rust.AST.Types.token.TokenKind.BinOp _obj2 = (Fable.Transforms.Rust.AST.Types.token.TokenKind.BinOp)obj;
-                    Fable.Transforms.Rust.AST.Types.token.BinOpToken binOpToken = _obj.item;
-                    return binOpToken.Equals(_obj2.item);
+                    var x = (BinOp)this;
+                    var y = (BinOp)obj;
+                    return x.item.Equals(y.item);
                   }
                   case 12: {
-                    Fable.Transforms.Rust.AST.Types.token.TokenKind.BinOpEq _obj3 = (Fable.Transforms.Rust.AST.Types.token.TokenKind.BinOpEq)this;
-                    Fable.Transforms.Rust.AST.Types.token.TokenKind.BinOpEq _obj4 = (Fable.Transforms.Rust.AST.Types.token.TokenKind.BinOpEq)obj;
-                    Fable.Transforms.Rust.AST.Types.token.BinOpToken binOpToken = _obj3.item;
-                    return binOpToken.Equals(_obj4.item);
+                    var x = (BinOpEq)this;
+                    var y = (BinOpEq)obj;
+                    return x.item.Equals(y.item);
                   }
                   case 29: {
-                    Fable.Transforms.Rust.AST.Types.token.TokenKind.OpenDelim _obj5 = (Fable.Transforms.Rust.AST.Types.token.TokenKind.OpenDelim)this;
-                    Fable.Transforms.Rust.AST.Types.token.TokenKind.OpenDelim _obj6 = (Fable.Transforms.Rust.AST.Types.token.TokenKind.OpenDelim)obj;
-                    Fable.Transforms.Rust.AST.Types.token.DelimToken delimToken = _obj5.item;
-                    return delimToken.Equals(_obj6.item);
+                    var x = (OpenDelim)this;
+                    var y = (OpenDelim)obj;
+                    return x.item.Equals(y.item);
                   }
                   case 30: {
-                    Fable.Transforms.Rust.AST.Types.token.TokenKind.CloseDelim _obj7 = (Fable.Transforms.Rust.AST.Types.token.TokenKind.CloseDelim)this;
-                    Fable.Transforms.Rust.AST.Types.token.TokenKind.CloseDelim _obj8 = (Fable.Transforms.Rust.AST.Types.token.TokenKind.CloseDelim)obj;
-                    Fable.Transforms.Rust.AST.Types.token.DelimToken delimToken = _obj7.item;
-                    return delimToken.Equals(_obj8.item);
+                    var x = (CloseDelim)this;
+                    var y = (CloseDelim)obj;
+                    return x.item.Equals(y.item);
                   }
                   case 31: {
-                    Fable.Transforms.Rust.AST.Types.token.TokenKind.Literal _obj9 = (Fable.Transforms.Rust.AST.Types.token.TokenKind.Literal)this;
-                    Fable.Transforms.Rust.AST.Types.token.TokenKind.Literal _obj10 = (Fable.Transforms.Rust.AST.Types.token.TokenKind.Literal)obj;
+                    var x = (Literal)this;
+                    var y = (Literal)obj;
                     // Lit decides literal equality; this method adds nothing beyond the tag check.
-                    return _obj9.item.Equals(_obj10.item);
+                    return x.item.Equals(y.item);
                   }
                   case 32: {
-                    Fable.Transforms.Rust.AST.Types.token.TokenKind.Ident _obj11 = (Fable.Transforms.Rust.AST.Types.token.TokenKind.Ident)this;
-                    Fable.Transforms.Rust.AST.Types.token.TokenKind.Ident _obj12 = (Fable.Transforms.Rust.AST.Types.token.TokenKind.Ident)obj;
+                    var x = (Ident)this;
+                    var y = (Ident)obj;
                     // Identical to the comparer-aware branch: an ordinal name match, then the raw
                     // flag must agree.
-                    if (String.Equals(_obj11.item1, _obj12.item1)) {
-                      return _obj11._is_raw == _obj12._is_raw;
+                    if (String.Equals(x.item1, y.item1)) {
+                      return x._is_raw == y._is_raw;
                     }
                     return false;
                   }
                   case 33: {
-                    Fable.Transforms.Rust.AST.Types.token.TokenKind.Lifetime _obj13 = (Fable.Transforms.Rust.AST.Types.token.TokenKind.Lifetime)this;
-                    Fable.Transforms.Rust.AST.Types.token.TokenKind.Lifetime _obj14 = (Fable.Transforms.Rust.AST.Types.token.TokenKind.Lifetime)obj;
-                    return String.Equals(_obj13.item, _obj14.item);
+                    var x = (Lifetime)this;
+                    var y = (Lifetime)obj;
+                    return String.Equals(x.item, y.item);
                   }
                   case 34: {
-                    Fable.Transforms.Rust.AST.Types.token.TokenKind.Interpolated _obj15 = (Fable.Transforms.Rust.AST.Types.token.TokenKind.Interpolated)this;
-                    Fable.Transforms.Rust.AST.Types.token.TokenKind.Interpolated _obj16 = (Fable.Transforms.Rust.AST.Types.token.TokenKind.Interpolated)obj;
-                    return _obj15.item.Equals(_obj16.item);
+                    var x = (Interpolated)this;
+                    var y = (Interpolated)obj;
+                    return x.item.Equals(y.item);
                   }
                   case 35: {
-                    Fable.Transforms.Rust.AST.Types.token.TokenKind.DocComment _obj17 = (Fable.Transforms.Rust.AST.Types.token.TokenKind.DocComment)this;
-                    Fable.Transforms.Rust.AST.Types.token.TokenKind.DocComment _obj18 = (Fable.Transforms.Rust.AST.Types.token.TokenKind.DocComment)obj;
-                    Fable.Transforms.Rust.AST.Types.token.CommentKind commentKind = _obj17.item1;
+                    var x = (DocComment)this;
+                    var y = (DocComment)obj;
                     // Same short-circuit order as the comparer-aware overload: kind, then style,
                     // then text.
-                    if (commentKind.Equals(_obj18.item1)) {
-                      Fable.Transforms.Rust.AST.Types.AttrStyle attrStyle = _obj17.item2;
-                      if (attrStyle.Equals(_obj18.item2)) {
-                        return String.Equals(_obj17.item3, _obj18.item3);
+                    if (x.item1.Equals(y.item1)) {
+                      if (x.item2.Equals(y.item2)) {
+                        return String.Equals(x.item3, y.item3);
                       }
                       return false;
                     }
