@@ -53,21 +53,18 @@ namespace Fable.Transforms.Rust.AST
       {
         if (this != null)
         {
-          int num = 0;
-          GenericArgs genericArgs = this;
-          if (genericArgs is AngleBracketed)
+          int hash = 0;
+          if (this is AngleBracketed)
           {
-            AngleBracketed angleBracketed = (AngleBracketed)genericArgs;
-            AngleBracketedArgs item = angleBracketed.item;
-            num = 0;
-            return -1640531527 + (item.GetHashCode(comp) + ((num << 6) + (num >> 2)));
+            AngleBracketed angleBracketed = (AngleBracketed)this;
+            hash = 0;
+            return -1640531527 + (angleBracketed.item.GetHashCode(comp) + ((hash << 6) + (hash >> 2)));
           }
           else
           {
-            Parenthesized parenthesized = (Parenthesized)genericArgs;
-            ParenthesizedArgs item = parenthesized.item;
-            num = 1;
-            return -1640531527 + (item.GetHashCode(comp) + ((num << 6) + (num >> 2)));
+            Parenthesized parenthesized = (Parenthesized)this;
+            hash = 1;
+            return -1640531527 + (parenthesized.item.GetHashCode(comp) + ((hash << 6) + (hash >> 2)));
           }
         }
         return 0;
@@ -84,25 +81,21 @@ namespace Fable.Transforms.Rust.AST
         {
           if (obj != null)
           {
-            int tag = (this is Parenthesized) ? 1 : 0;
-            int tag2 = (obj is Parenthesized) ? 1 : 0;
-            if (tag == tag2)
+            int thisTag = (this is Parenthesized) ? 1 : 0;
+            int otherTag = (obj is Parenthesized) ? 1 : 0;
+            if (thisTag == otherTag)
             {
               if (this is AngleBracketed)
               {
                 AngleBracketed angleBracketed = (AngleBracketed)this;
-                AngleBracketed angleBracketed2 = (AngleBracketed)obj;
-                AngleBracketedArgs item = angleBracketed.item;
-                AngleBracketedArgs item2 = angleBracketed2.item;
-                return item.Equals(item2, comp);
+                AngleBracketed otherAngleBracketed = (AngleBracketed)obj;
+                return angleBracketed.item.Equals(otherAngleBracketed.item, comp);
               }
               else
               {
                 Parenthesized parenthesized = (Parenthesized)this;
-                Parenthesized parenthesized2 = (Parenthesized)obj;
-                ParenthesizedArgs item3 = parenthesized.item;
-                ParenthesizedArgs item4 = parenthesized2.item;
-                return item3.Equals(item4, comp);
+                Parenthesized otherParenthesized = (Parenthesized)obj;
+                return parenthesized.item.Equals(otherParenthesized.item, comp);
               }
             }
             return false;
@@ -128,21 +121,21 @@ namespace Fable.Transforms.Rust.AST
         {
           if (obj != null)
           {
-            int tag = (this is Parenthesized) ? 1 : 0;
-            int tag2 = (obj is Parenthesized) ? 1 : 0;
-            if (tag == tag2)
+            int thisTag = (this is Parenthesized) ? 1 : 0;
+            int otherTag = (obj is Parenthesized) ? 1 : 0;
+            if (thisTag == otherTag)
             {
               if (this is AngleBracketed)
               {
                 AngleBracketed angleBracketed = (AngleBracketed)this;
-                AngleBracketed angleBracketed2 = (AngleBracketed)obj;
-                return angleBracketed.item.Equals(angleBracketed2.item);
+                AngleBracketed otherAngleBracketed = (AngleBracketed)obj;
+                return angleBracketed.item.Equals(otherAngleBracketed.item);
               }
               else
               {
                 Parenthesized parenthesized = (Parenthesized)this;
-                Parenthesized parenthesized2 = (Parenthesized)obj;
-                return parenthesized.item.Equals(parenthesized2.item);
+                Parenthesized otherParenthesized = (Parenthesized)obj;
+                return parenthesized.item.Equals(otherParenthesized.item);
               }
             }
             return false;
@@ -216,20 +209,18 @@ namespace Fable.Transforms.Rust.AST
       {
         get
         {
-          int result;
           if (this is GenericArg.Const)
           {
-            result = 2;
+            return 2;
           }
           else if (this is GenericArg.Type)
           {
-            result = 1;
+            return 1;
           }
           else
           {
-            result = 0;
+            return 0;
           }
-          return result;
         }
       }
 
@@ -305,26 +296,22 @@ namespace Fable.Transforms.Rust.AST
       {
         if (this != null)
         {
-          int num = 0;
-          GenericArg genericArg = this;
-          if (genericArg is GenericArg.Type)
+          int hash = 0;
+          if (this is GenericArg.Type)
           {
-            GenericArg.Type type = (GenericArg.Type)genericArg;
-            Types.Ty item2 = type.item;
-            num = 1;
-            return -1640531527 + (item2.GetHashCode(comp) + ((num << 6) + (num >> 2)));
+            GenericArg.Type type = (GenericArg.Type)this;
+            hash = 1;
+            return -1640531527 + (type.item.GetHashCode(comp) + ((hash << 6) + (hash >> 2)));
           }
-          if (genericArg is GenericArg.Const)
+          if (this is GenericArg.Const)
           {
-            GenericArg.Const @const = (GenericArg.Const)genericArg;
-            AnonConst item3 = @const.item;
-            num = 2;
-            return -1640531527 + (item3.GetHashCode(comp) + ((num << 6) + (num >> 2)));
+            GenericArg.Const @const = (GenericArg.Const)this;
+            hash = 2;
+            return -1640531527 + (@const.item.GetHashCode(comp) + ((hash << 6) + (hash >> 2)));
           }
-          GenericArg.Lifetime lifetime = (GenericArg.Lifetime)genericArg;
-          Types.Lifetime item = lifetime.item;
-          num = 0;
-          return -1640531527 + (item.GetHashCode(comp) + ((num << 6) + (num >> 2)));
+          GenericArg.Lifetime lifetime = (GenericArg.Lifetime)this;
+          hash = 0;
+          return -1640531527 + (lifetime.item.GetHashCode(comp) + ((hash << 6) + (hash >> 2)));
         }
         return 0;
       }
@@ -340,53 +327,49 @@ namespace Fable.Transforms.Rust.AST
         {
           if (obj != null)
           {
-            int num;
+            int thisTag;
             if (this is GenericArg.Const)
             {
-              num = 2;
+              thisTag = 2;
             }
             else if (this is GenericArg.Type)
             {
-              num = 1;
+              thisTag = 1;
             }
             else
             {
-              num = 0;
+              thisTag = 0;
             }
-            int num2;
+            int otherTag;
             if (obj is GenericArg.Const)
             {
-              num2 = 2;
+              otherTag = 2;
             }
             else if (obj is GenericArg.Type)
             {
-              num2 = 1;
+              otherTag = 1;
             }
             else
             {
-              num2 = 0;
+              otherTag = 0;
             }
-            if (num == num2)
+            if (thisTag == otherTag)
             {
-              GenericArg genericArg = this;
-              if (genericArg is GenericArg.Type)
+              if (this is GenericArg.Type)
               {
                 GenericArg.Type type = (GenericArg.Type)this;
-                GenericArg.Type type2 = (GenericArg.Type)obj;
-                Types.Ty item2 = type.item;
-                return item2.Equals(type2.item, comp);
+                GenericArg.Type otherType = (GenericArg.Type)obj;
+                return type.item.Equals(otherType.item, comp);
               }
-              if (genericArg is GenericArg.Const)
+              if (this is GenericArg.Const)
               {
                 GenericArg.Const @const = (GenericArg.Const)this;
-                GenericArg.Const const2 = (GenericArg.Const)obj;
-                AnonConst item3 = @const.item;
-                return item3.Equals(const2.item, comp);
+                GenericArg.Const otherConst = (GenericArg.Const)obj;
+                return @const.item.Equals(otherConst.item, comp);
               }
               GenericArg.Lifetime lifetime = (GenericArg.Lifetime)this;
-              GenericArg.Lifetime lifetime2 = (GenericArg.Lifetime)obj;
-              Types.Lifetime item = lifetime.item;
-              return item.Equals(lifetime2.item, comp);
+              GenericArg.Lifetime otherLifetime = (GenericArg.Lifetime)obj;
+              return lifetime.item.Equals(otherLifetime.item, comp);
             }
             return false;
           }
@@ -411,50 +394,49 @@ namespace Fable.Transforms.Rust.AST
         {
           if (obj != null)
           {
-            int num;
+            int thisTag;
             if (this is GenericArg.Const)
             {
-              num = 2;
+              thisTag = 2;
             }
             else if (this is GenericArg.Type)
             {
-              num = 1;
+              thisTag = 1;
             }
             else
             {
-              num = 0;
+              thisTag = 0;
             }
-            int num2;
+            int otherTag;
             if (obj is GenericArg.Const)
             {
-              num2 = 2;
+              otherTag = 2;
             }
             else if (obj is GenericArg.Type)
             {
-              num2 = 1;
+              otherTag = 1;
             }
             else
             {
-              num2 = 0;
+              otherTag = 0;
             }
-            if (num == num2)
+            if (thisTag == otherTag)
             {
-              GenericArg genericArg = this;
-              if (genericArg is GenericArg.Type)
+              if (this is GenericArg.Type)
               {
                 GenericArg.Type type = (GenericArg.Type)this;
-                GenericArg.Type type2 = (GenericArg.Type)obj;
-                return type.item.Equals(type2.item);
+                GenericArg.Type otherType = (GenericArg.Type)obj;
+                return type.item.Equals(otherType.item);
               }
-              if (genericArg is GenericArg.Const)
+              if (this is GenericArg.Const)
               {
                 GenericArg.Const @const = (GenericArg.Const)this;
-                GenericArg.Const const2 = (GenericArg.Const)obj;
-                return @const.item.Equals(const2.item);
+                GenericArg.Const otherConst = (GenericArg.Const)obj;
+                return @const.item.Equals(otherConst.item);
               }
               GenericArg.Lifetime lifetime = (GenericArg.Lifetime)this;
-              GenericArg.Lifetime lifetime2 = (GenericArg.Lifetime)obj;
-              return lifetime.item.Equals(lifetime2.item);
+              GenericArg.Lifetime otherLifetime = (GenericArg.Lifetime)obj;
+              return lifetime.item.Equals(otherLifetime.item);
             }
             return false;
           }
