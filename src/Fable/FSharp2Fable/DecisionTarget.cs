@@ -53,25 +53,25 @@ namespace Fable.FSharp2Fable
             if (this is TargetRef)
             {
                 var target = (TargetRef)(this);
-                var tag = 0;
-                // The hash seeds with the case tag, then folds in each field as seed + (tag << 6)
-                // + (tag >> 2) + fieldHash, with int overflow wrapping. For TargetRef, tag 0 gives
+                var hash = 0;
+                // The hash seeds with the case tag, then folds in each field as seed + (hash << 6)
+                // + (hash >> 2) + fieldHash, with int overflow wrapping. For TargetRef, tag 0 gives
                 // 0 + 0 = 0, so the result is -1640531527 plus the identifier's hash.
-                tag = (-1640531527 + (((tag << 6) + (tag >> 2)) + Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, target.item)));
-                return tag;
+                hash = (-1640531527 + (((hash << 6) + (hash >> 2)) + Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, target.item)));
+                return hash;
             }
             else
             {
                 var target = (TargetImpl)(this);
-                var tag = 1;
+                var hash = 1;
                 // item2 is folded in before item1. For tag 1 the shift term is 64 + 0 = 64, so
                 // this step yields -1640531527 + 64 + hash(item2), and that sum becomes the seed
                 // for item1. Swapping the two steps changes every TargetImpl hash.
-                tag = (-1640531527 + (((tag << 6) + (tag >> 2)) + Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, target.item2)));
+                hash = (-1640531527 + (((hash << 6) + (hash >> 2)) + Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, target.item2)));
                 // The list hashes itself structurally with the same comparer, so element hashes
                 // follow comp rather than the default comparer.
-                tag = (-1640531527 + (((tag << 6) + (tag >> 2)) + (target.item1.GetHashCode(comp))));
-                return tag;
+                hash = (-1640531527 + (((hash << 6) + (hash >> 2)) + (target.item1.GetHashCode(comp))));
+                return hash;
             }
         }
         /// <summary>
@@ -93,9 +93,9 @@ namespace Fable.FSharp2Fable
                 {
                     // Tags are compared before any cast, so the casts below to TargetRef or
                     // TargetImpl only run when both sides are the same case.
-                    var tag1 = (this is TargetImpl) ? (1) : (0);
-                    var tag2 = (objTyped is TargetImpl) ? (1) : (0);
-                    return (tag1 == tag2) ?
+                    var thisTag = (this is TargetImpl) ? (1) : (0);
+                    var otherTag = (objTyped is TargetImpl) ? (1) : (0);
+                    return (thisTag == otherTag) ?
                         (this is TargetRef ?
                             (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, ((TargetRef)(this)).item, ((TargetRef)objTyped).item))
                             : ((((TargetImpl)(this)).item1.Equals(((TargetImpl)objTyped).item1, comp))
@@ -120,11 +120,11 @@ namespace Fable.FSharp2Fable
                     return false;
                 else
                 {
-                    var tag1 = (this is TargetImpl) ? (1) : (0);
-                    var tag2 = (obj is TargetImpl) ? (1) : (0);
+                    var thisTag = (this is TargetImpl) ? (1) : (0);
+                    var otherTag = (obj is TargetImpl) ? (1) : (0);
                     // Equality short-circuits. item2 is compared only when the bound value lists
                     // are equal, mirroring the comparer-based overload.
-                    return (tag1 == tag2) ?
+                    return (thisTag == otherTag) ?
                         (this is TargetRef ?
                             (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(((TargetRef)(this)).item, ((TargetRef)(obj)).item))
                             : (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(((TargetImpl)(this)).item1, ((TargetImpl)(obj)).item1))
